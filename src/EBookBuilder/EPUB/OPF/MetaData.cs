@@ -271,7 +271,7 @@ namespace EBookBuilder.EPUB.OPF
 		{
 			string text = "\r\n<metadata xmlns:dc=\"http://purl.org/dc/elements/1.1/\" xmlns:opf=\"http://www.idpf.org/2007/opf\">";
 			text += "\r\n<dc:title>{0}</dc:title>";
-			text += "\r\n<dc:identifier opf:scheme=\"ISBN\">{1}</dc:identifier>";
+			text += "\r\n<dc:identifier id=\"PrimaryID\" opf:scheme=\"ISBN\">{1}</dc:identifier>";
 			text += "\r\n<dc:language>{2}</dc:language>";
 			text += "\r\n<dc:creator>{3}</dc:creator>";
 			text += "\r\n<dc:publisher>{4}</dc:publisher>";

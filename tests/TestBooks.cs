@@ -1,0 +1,51 @@
+using System;
+using System.Drawing;
+using System.IO;
+using EBookBuilder;
+
+namespace Tests
+{
+    /// <summary>
+    /// Books and folders the tests build on.
+    /// </summary>
+    internal static class TestBooks
+    {
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "xst_tests", Guid.NewGuid().ToString("n"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static Bitmap Picture(int w, int h, Color color)
+        {
+            Bitmap bmp = new Bitmap(w, h);
+            using (Graphics g = Graphics.FromImage(bmp)) g.Clear(color);
+            return bmp;
+        }
+
+        public static Book TextBook(string dir)
+        {
+            Book book = new Book { BookName = "测试书", Author = "作者甲", TempDir = Path.Combine(dir, "TempData"), BookFileOutputDir = Path.Combine(dir, "out") };
+            book.ChapterList.Add(new Chapter("第一章", "第一行\r\n第二行"));
+            book.ChapterList.Add(new Chapter("第二章", "另一章的正文"));
+            return book;
+        }
+
+        public static Book ImageBook(string dir)
+        {
+            Book book = TextBook(dir);
+            book.ChapterList.Clear();
+            book.ContentType = BookContentType.Image;
+            book.ImageBookType = ImageBookType.杂志;
+            Chapter c1 = new Chapter("图一", "");
+            c1.ImageList.Add(Picture(40, 30, Color.Red));
+            c1.ImageList.Add(Picture(20, 30, Color.Blue));
+            Chapter c2 = new Chapter("图二", "");
+            c2.ImageList.Add(Picture(50, 60, Color.Green));
+            book.ChapterList.Add(c1);
+            book.ChapterList.Add(c2);
+            return book;
+        }
+    }
+}

@@ -7,14 +7,13 @@ namespace Tests
     public class BatchMakerTests
     {
         [Fact]
-        public void MakesEpubCoverAndThumbnailNamedByStyle()
+        public void MakesApkEpubCoverAndThumbnailNamedByStyle()
         {
             string dir = TestBooks.NewDir();
             Book book = TestBooks.TextBook(dir);
             book.BookIdInWebSite = 12;
             MakeBookConfig config = new MakeBookConfig
             {
-                MakeAPK = false,
                 BookOutputDir = Path.Combine(dir, "output"),
                 TempFilesDir = Path.Combine(dir, "temp"),
                 NameStyle = BookNameStyle.BookName_BookID
@@ -25,7 +24,8 @@ namespace Tests
 
             maker.MakeBook(book, config);
 
-            Assert.Equal("EPUB:成功 ", finished);
+            Assert.Equal("APK:成功 EPUB:成功 ", finished);
+            Assert.True(File.Exists(Path.Combine(dir, "output", "测试书_12.apk")));
             Assert.True(File.Exists(Path.Combine(dir, "output", "测试书_12.epub")));
             Assert.True(File.Exists(Path.Combine(dir, "output", "测试书_12.jpg")));
             using (var img = ImageTool.ReadImageFromFile(Path.Combine(dir, "output", "测试书_12_Mini.jpg")))

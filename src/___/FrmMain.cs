@@ -2,7 +2,6 @@ using Com.PriveFen.Common;
 using Com.PriveFen.Winform;
 using Com.PriveFen.Winform.Delegates;
 using EBookBuilder;
-using EBookBuilder.Parameters;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -10,7 +10,6 @@ using 小书童.Properties;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
-using EBookBuilder.Model;
 using System.Net;
 using Com.PriveFen.Winform.Delegates;
 

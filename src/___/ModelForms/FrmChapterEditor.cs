@@ -46,12 +46,12 @@ namespace 小书童.ModelForms
         {
             Panel panTop = new Panel { Dock = DockStyle.Top, Height = 36 };
             Label labTitle = new Label { Text = "章节标题：", AutoSize = true, Location = new Point(10, 11) };
-            txtTitle = new TextBox { Name = "txtTitle", Location = new Point(80, 7), Width = 520, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+            txtTitle = new TextBox { Name = "txtTitle", Location = new Point(80, 7), Width = 500 };
             panTop.Controls.Add(labTitle);
             panTop.Controls.Add(txtTitle);
 
             Panel panBottom = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            btnSave = new UC_ImageButton { Name = "btnSave", ButtonText = "保存章节(&S)", Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            btnSave = new UC_ImageButton { Name = "btnSave", ButtonText = "保存章节(&S)" };
             btnSave.Location = new Point(700 - btnSave.Width - 12, 7);
             btnSave.Click += btnSave_Click;
             panBottom.Controls.Add(btnSave);

@@ -50,11 +50,14 @@ namespace Com.PriveFen.Winform
         #region 链接和悬停图片
 
         /// <summary>
-        /// 用系统浏览器打开链接
+        /// 用系统浏览器打开链接（Linux上交给xdg-open）
         /// </summary>
         public static void OpenLinkByBrowser(string url)
         {
-            Process.Start(url);
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+            else
+                Process.Start(url);
         }
 
         /// <summary>

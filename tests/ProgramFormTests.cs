@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EBookBuilder;
+using Xunit;
+using 小书童;
+using 小书童.ContentForms;
+using 小书童.ModelForms;
+
+namespace Tests
+{
+    public class ProgramFormTests
+    {
+        private static Book BookWith(params string[] titles)
+        {
+            Book book = TestBooks.TextBook(TestBooks.NewDir());
+            book.ChapterList.Clear();
+            foreach (string t in titles) book.ChapterList.Add(new Chapter(t, "正文" + t));
+            return book;
+        }
+
+        /// <summary>
+        /// Opens the book in the main window the way a new or opened project is, and returns its
+        /// chapter list page.
+        /// </summary>
+        private static FrmChapterList Open(FrmMain main, Book book)
+        {
+            UiHelper.Call(main, "WhenBookChanged", book);
+            return UiHelper.Field<Panel>(main, "panMain").Controls.OfType<FrmChapterList>().Single();
+        }
+
+        private static ListView List(FrmChapterList page)
+        {
+            return UiHelper.Field<ListView>(page, "lvChapters");
+        }
+
+        private static void Select(FrmChapterList page, params string[] titles)
+        {
+            foreach (ListViewItem item in List(page).Items)
+                item.Selected = titles.Contains(item.Text);
+        }
+
+        private static void AssertOrder(Book book, FrmChapterList page, params string[] titles)
+        {
+            Assert.Equal(titles, book.ChapterList.Select(c => c.Title));
+            Assert.Equal(titles, List(page).Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
+        private static void CloseWithoutAsking(FrmMain main)
+        {
+            main.IsSaved = true;
+        }
+
+        [Fact]
+        public void ChapterListShowsTheBookOrderAfterEveryEdit()
+        {
+            Book book = BookWith("一", "二", "三", "四");
+            UiHelper.Run(() => new FrmMain(), main =>
+            {
+                FrmChapterList page = Open(main, book);
+                AssertOrder(book, page, "一", "二", "三", "四");
+
+                page.AddChapter(new List<Chapter> { new Chapter("五", "正文五") });
+                AssertOrder(book, page, "一", "二", "三", "四", "五");
+
+                Select(page, "三");
+                UiHelper.Click(page, "上移章节ToolStripMenuItem_Click");
+                AssertOrder(book, page, "一", "三", "二", "四", "五");
+
+                Select(page, "一", "二");
+                UiHelper.Click(page, "下移章节ToolStripMenuItem_Click");
+                AssertOrder(book, page, "三", "一", "四", "二", "五");
+
+                Select(page, "四", "五");
+                UiHelper.Click(page, "移到顶部ToolStripMenuItem_Click");
+                AssertOrder(book, page, "四", "五", "三", "一", "二");
+
+                Select(page, "四");
+                UiHelper.Click(page, "移到底部ToolStripMenuItem_Click");
+                AssertOrder(book, page, "五", "三", "一", "二", "四");
+
+                Select(page, "三");
+                UiHelper.AnswerNextMessageBox(DialogResult.Yes);
+                UiHelper.Click(page, "删除章节ToolStripMenuItem_Click");
+                AssertOrder(book, page, "五", "一", "二", "四");
+
+                Select(page, "一", "四");
+                UiHelper.AnswerNextMessageBox(DialogResult.Yes);
+                UiHelper.Click(main, "章节合并MToolStripMenuItem_Click");
+                AssertOrder(book, page, "五", "一,四", "二");
+                Assert.Equal("正文一正文四", book.ChapterList[1].Content);
+                CloseWithoutAsking(main);
+            });
+        }
+
+        [Fact]
+        public void ChapterEditorSavesANewTextChapterIntoTheBook()
+        {
+            Book book = BookWith("一");
+            UiHelper.Run(() => new FrmMain(), main =>
+            {
+                FrmChapterList page = Open(main, book);
+                UiHelper.Call(main, "WriteChapter");
+                FrmChapterEditor editor = Application.OpenForms.OfType<FrmChapterEditor>().Single();
+                Assert.True(UiHelper.WaitFor(() => editor.Visible, 10));
+
+                UiHelper.Field<TextBox>(editor, "txtTitle").Text = "新章";
+                UiHelper.Field<小书童.UC.UC_TextChapterEditor>(editor, "textEditor").TextContent = "新写的正文";
+                UiHelper.Click(editor, "btnSave_Click");
+
+                AssertOrder(book, page, "一", "新章");
+                Assert.Equal("新写的正文", book.ChapterList[1].Content);
+                Assert.False(main.IsSaved);
+                CloseWithoutAsking(main);
+            });
+        }
+
+        [Fact]
+        public void ChapterEditorMovesAndDeletesThePicturesOfAPictureChapter()
+        {
+            Book book = TestBooks.ImageBook(TestBooks.NewDir());
+            Chapter chapter = book.ChapterList[0];
+            var red = chapter.ImageList[0];
+            var blue = chapter.ImageList[1];
+            UiHelper.Run(() => new FrmMain(), main =>
+            {
+                FrmChapterList page = Open(main, book);
+                page.EditChapter(chapter);
+                FrmChapterEditor editor = Application.OpenForms.OfType<FrmChapterEditor>().Single();
+                Assert.True(UiHelper.WaitFor(() => editor.Visible, 10));
+                var pictures = UiHelper.Field<小书童.UC.UC_ImageChapterEditor>(editor, "imageEditor");
+                ListView images = UiHelper.Field<ListView>(pictures, "lvImages");
+
+                images.Items[0].Selected = true;
+                UiHelper.Click(pictures, "btnMoveDown_Click");
+                Assert.Equal(new[] { blue, red }, pictures.ImageList);
+
+                images.Items[0].Selected = true;
+                UiHelper.AnswerNextMessageBox(DialogResult.Yes);
+                UiHelper.Click(pictures, "btnDeleteImage_Click");
+                UiHelper.Click(editor, "btnSave_Click");
+
+                Assert.Same(chapter, book.ChapterList[0]);
+                Assert.Equal(new[] { red }, chapter.ImageList);
+                Assert.Equal("(共1画)", List(page).Items[0].SubItems[2].Text);
+                CloseWithoutAsking(main);
+            });
+        }
+
+        [Fact]
+        public void MakeDialogWritesTheChosenFilesToTheChosenFolder()
+        {
+            string dir = TestBooks.NewDir();
+            Book book = TestBooks.TextBook(dir);
+            string outDir = Path.Combine(dir, "新输出");
+            Book changed = null;
+            UiHelper.Run(() =>
+            {
+                FrmMakeBook dialog = new FrmMakeBook { CurrentBook = book };
+                dialog.OnBookChanged += b => changed = b;
+                return dialog;
+            }, dialog =>
+            {
+                UiHelper.Field<CheckBox>(dialog, "ckbMakeAPK").Checked = false;
+                UiHelper.Field<CheckBox>(dialog, "ckbOutputCoverPreview").Checked = false;
+                UiHelper.Field<ComboBox>(dialog, "cbbBookNameStyle").SelectedIndex = (int)BookNameStyle.BookID;
+                UiHelper.Field<TextBox>(dialog, "txtBookOutDir").Text = outDir;
+                UiHelper.Click(dialog, "btnMakeBook_Click");
+                Label result = UiHelper.Field<Label>(dialog, "labResult");
+                Assert.True(UiHelper.WaitFor(() => result.Text.StartsWith("EPUB"), 60), result.Text);
+            });
+
+            Assert.Same(book, changed);
+            Assert.Equal(outDir, book.BookFileOutputDir);
+            Assert.Equal(new[] { "0.epub", "0.jpg" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n));
+        }
+    }
+}

@@ -48,16 +48,12 @@ namespace Tests
             Assert.Equal(titles, List(page).Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
-        private static void CloseWithoutAsking(FrmMain main)
-        {
-            main.IsSaved = true;
-        }
-
         [Fact]
         public void ChapterListShowsTheBookOrderAfterEveryEdit()
         {
             Book book = BookWith("一", "二", "三", "四");
-            UiHelper.Run(() => new FrmMain(), main =>
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            ui.Do(main =>
             {
                 FrmChapterList page = Open(main, book);
                 AssertOrder(book, page, "一", "二", "三", "四");
@@ -91,7 +87,6 @@ namespace Tests
                 UiHelper.Click(main, "章节合并MToolStripMenuItem_Click");
                 AssertOrder(book, page, "五", "一,四", "二");
                 Assert.Equal("正文一正文四", book.ChapterList[1].Content);
-                CloseWithoutAsking(main);
             });
         }
 
@@ -99,12 +94,13 @@ namespace Tests
         public void ChapterEditorSavesANewTextChapterIntoTheBook()
         {
             Book book = BookWith("一");
-            UiHelper.Run(() => new FrmMain(), main =>
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            ui.Do(main =>
             {
                 FrmChapterList page = Open(main, book);
                 UiHelper.Call(main, "WriteChapter");
                 FrmChapterEditor editor = Application.OpenForms.OfType<FrmChapterEditor>().Single();
-                Assert.True(UiHelper.WaitFor(() => editor.Visible, 10));
+                Assert.True(editor.Visible);
 
                 UiHelper.Field<TextBox>(editor, "txtTitle").Text = "新章";
                 UiHelper.Field<小书童.UC.UC_TextChapterEditor>(editor, "textEditor").TextContent = "新写的正文";
@@ -113,7 +109,6 @@ namespace Tests
                 AssertOrder(book, page, "一", "新章");
                 Assert.Equal("新写的正文", book.ChapterList[1].Content);
                 Assert.False(main.IsSaved);
-                CloseWithoutAsking(main);
             });
         }
 
@@ -124,12 +119,13 @@ namespace Tests
             Chapter chapter = book.ChapterList[0];
             var red = chapter.ImageList[0];
             var blue = chapter.ImageList[1];
-            UiHelper.Run(() => new FrmMain(), main =>
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            ui.Do(main =>
             {
                 FrmChapterList page = Open(main, book);
                 page.EditChapter(chapter);
                 FrmChapterEditor editor = Application.OpenForms.OfType<FrmChapterEditor>().Single();
-                Assert.True(UiHelper.WaitFor(() => editor.Visible, 10));
+                Assert.True(editor.Visible);
                 var pictures = UiHelper.Field<小书童.UC.UC_ImageChapterEditor>(editor, "imageEditor");
                 ListView images = UiHelper.Field<ListView>(pictures, "lvImages");
 
@@ -145,8 +141,46 @@ namespace Tests
                 Assert.Same(chapter, book.ChapterList[0]);
                 Assert.Equal(new[] { red }, chapter.ImageList);
                 Assert.Equal("(共1画)", List(page).Items[0].SubItems[2].Text);
-                CloseWithoutAsking(main);
             });
+        }
+
+        [Fact]
+        public void BatchPageLoadsTheProjectsOfAFolderAndMakesThem()
+        {
+            string dir = TestBooks.NewDir();
+            foreach (string name in new[] { "甲", "乙" })
+            {
+                Book book = TestBooks.TextBook(dir);
+                book.BookName = name;
+                string path = Path.Combine(dir, name + ".book");
+                Assert.Equal(string.Empty, BookTool.SaveProject(book, ref path));
+            }
+            File.WriteAllText(Path.Combine(dir, "说明.txt"), "不是项目");
+            string outDir = Path.Combine(dir, "out");
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            {
+                FrmBatchMakeBook page = null;
+                ui.Do(main =>
+                {
+                UiHelper.Call(main, "frmMain_OnButtonAction", 小书童.Common.MainFormButtonAction.批量制作电子书);
+                page = UiHelper.Field<Panel>(main, "panMain").Controls.OfType<FrmBatchMakeBook>().Single();
+                UiHelper.Field<TextBox>(page, "txtBookFileDir").Text = dir;
+                UiHelper.Field<TextBox>(page, "txtBookOutDir").Text = outDir;
+                UiHelper.Field<TextBox>(page, "txtTempDir").Text = Path.Combine(dir, "temp");
+                UiHelper.Field<NumericUpDown>(page, "txtMaxThreadCount").Value = 1;
+                UiHelper.Field<CheckBox>(page, "ckbMakeAPK").Checked = false;
+                UiHelper.Field<CheckBox>(page, "ckbOutputCover").Checked = false;
+                UiHelper.Field<CheckBox>(page, "ckbOutputCoverPreview").Checked = false;
+
+                UiHelper.Click(page, "btnLoadBooks_Click");
+                });
+                Assert.True(ui.WaitFor(main => UiHelper.Field<ListView>(page, "lvBooks").VirtualListSize == 2, 30));
+
+                ui.Do(main => UiHelper.Click(page, "btnBatchMakeBook_Click"));
+                Assert.True(ui.WaitFor(main => Directory.Exists(outDir) && Directory.GetFiles(outDir).Length == 2, 60));
+            }
+            File.Delete(MakeBookConfig.DefaultConfigPath);
+            Assert.Equal(new[] { "乙.epub", "甲.epub" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]
@@ -156,21 +190,23 @@ namespace Tests
             Book book = TestBooks.TextBook(dir);
             string outDir = Path.Combine(dir, "新输出");
             Book changed = null;
-            UiHelper.Run(() =>
+            using (var ui = new UiHelper<FrmMakeBook>(() =>
             {
                 FrmMakeBook dialog = new FrmMakeBook { CurrentBook = book };
                 dialog.OnBookChanged += b => changed = b;
                 return dialog;
-            }, dialog =>
+            }))
             {
+                ui.Do(dialog =>
+                {
                 UiHelper.Field<CheckBox>(dialog, "ckbMakeAPK").Checked = false;
                 UiHelper.Field<CheckBox>(dialog, "ckbOutputCoverPreview").Checked = false;
                 UiHelper.Field<ComboBox>(dialog, "cbbBookNameStyle").SelectedIndex = (int)BookNameStyle.BookID;
                 UiHelper.Field<TextBox>(dialog, "txtBookOutDir").Text = outDir;
                 UiHelper.Click(dialog, "btnMakeBook_Click");
-                Label result = UiHelper.Field<Label>(dialog, "labResult");
-                Assert.True(UiHelper.WaitFor(() => result.Text.StartsWith("EPUB"), 60), result.Text);
-            });
+                });
+                Assert.True(ui.WaitFor(dialog => UiHelper.Field<Label>(dialog, "labResult").Text.StartsWith("EPUB"), 60));
+            }
 
             Assert.Same(book, changed);
             Assert.Equal(outDir, book.BookFileOutputDir);

@@ -3,6 +3,9 @@ using System.Drawing;
 using System.IO;
 using EBookBuilder;
 
+// The UI tests each run a message loop, and two tests share the saved batch settings.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

@@ -7,45 +7,73 @@ using System.Windows.Forms;
 namespace Tests
 {
     /// <summary>
-    /// Runs program forms on a UI thread of their own, calls their private handlers the way their
-    /// controls do, and answers the message boxes they ask.
+    /// Shows a program form on a UI thread of its own; the test thread runs steps on that thread,
+    /// calls private handlers the way their controls do, and waits while the form's own message
+    /// loop goes on.
     /// </summary>
-    internal static class UiHelper
+    internal sealed class UiHelper<T> : IDisposable where T : Form
     {
+        private readonly Thread _ui;
+        private T _form;
+
+        public UiHelper(Func<T> create)
+        {
+            ManualResetEvent shown = new ManualResetEvent(false);
+            _ui = new Thread(() =>
+            {
+                _form = create();
+                _form.Shown += (s, e) => shown.Set();
+                Application.Run(_form);
+            });
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
+            if (!shown.WaitOne(30000)) throw new Exception("the form was not shown");
+        }
+
         /// <summary>
-        /// Shows the form on a new UI thread, runs the body there once it is shown, then closes it.
+        /// Runs a step on the form's UI thread.
         /// </summary>
-        public static void Run<T>(Func<T> create, Action<T> body) where T : Form
+        public void Do(Action<T> step)
         {
             Exception error = null;
-            Thread ui = new Thread(() =>
+            _form.Invoke(new Action(() =>
             {
-                T form = create();
-                form.Shown += (s, e) =>
-                {
-                    try { body(form); }
-                    catch (Exception ex) { error = ex; }
-                    finally
-                    {
-                        // A window that asks to save on closing is told not to.
-                        AnswerNextMessageBox(DialogResult.No);
-                        form.Close();
-                    }
-                };
-                Application.Run(form);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert(ui.Join(120000), "the UI thread did not finish");
-            if (error != null)
-                throw new Exception(error.Message, error);
+                try { step(_form); }
+                catch (Exception ex) { error = ex; }
+            }));
+            if (error != null) throw new Exception(error.Message, error);
         }
 
-        private static void Assert(bool condition, string message)
+        /// <summary>
+        /// Waits on the test thread until the condition, checked on the UI thread, holds.
+        /// </summary>
+        public bool WaitFor(Func<T, bool> condition, int seconds)
         {
-            if (!condition) throw new Exception(message);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                bool done = false;
+                Do(f => done = condition(f));
+                if (done) return true;
+                Thread.Sleep(50);
+            }
+            return false;
         }
 
+        public void Dispose()
+        {
+            // A window that asks to save on closing is told not to.
+            Do(f =>
+            {
+                UiHelper.AnswerNextMessageBox(DialogResult.No);
+                f.Close();
+            });
+            if (!_ui.Join(30000)) throw new Exception("the form did not close");
+        }
+    }
+
+    internal static class UiHelper
+    {
         public static object Call(object target, string method, params object[] args)
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -69,7 +97,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks the given button of the next message box that opens on this UI thread.
+        /// Answers the next message box that opens on this UI thread.
         /// </summary>
         public static void AnswerNextMessageBox(DialogResult answer)
         {
@@ -83,21 +111,6 @@ namespace Tests
                 box.DialogResult = answer;
             };
             timer.Start();
-        }
-
-        /// <summary>
-        /// Pumps the UI thread's messages until the condition holds or the time runs out.
-        /// </summary>
-        public static bool WaitFor(Func<bool> condition, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
         }
     }
 }

@@ -146,7 +146,7 @@ namespace 小书童.ContentForms
             lvBooks.BeginInvoke(new Action<ListView, List<ListViewBookItem>>((ListView lv, List<ListViewBookItem> lst) =>
             {
                 CurrentCacheItemsSource = lst;
-                lv.Items.Clear();
+                lv.VirtualListSize = 0;
                 lv.VirtualMode = true;
                 lv.VirtualListSize = CurrentCacheItemsSource.Count;
             }), lvBooks, itemList);

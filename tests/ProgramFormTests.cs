@@ -91,6 +91,27 @@ namespace Tests
         }
 
         [Fact]
+        public void FilesAndTextDroppedOnTheListBecomeChapters()
+        {
+            Book book = BookWith("一");
+            string file = Path.Combine(TestBooks.NewDir(), "拖入.txt");
+            File.WriteAllText(file, "拖入的正文");
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            ui.Do(main =>
+            {
+                FrmChapterList page = Open(main, book);
+                DataObject files = new DataObject(DataFormats.FileDrop, new[] { file });
+                UiHelper.AnswerNextMessageBox(DialogResult.OK);
+                UiHelper.Call(page, "lvChapters_DragDrop", null, new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                UiHelper.Call(page, "lvChapters_DragDrop", null, new DragEventArgs(new DataObject(DataFormats.Text, "一段文字"), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+
+                AssertOrder(book, page, "一", "拖入", "文本片段");
+                Assert.Equal("拖入的正文", book.ChapterList[1].Content);
+                Assert.Equal("一段文字", book.ChapterList[2].Content);
+            });
+        }
+
+        [Fact]
         public void ChapterEditorSavesANewTextChapterIntoTheBook()
         {
             Book book = BookWith("一");

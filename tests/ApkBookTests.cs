@@ -29,17 +29,9 @@ namespace Tests
             return path;
         }
 
-        private static Dictionary<string, byte[]> ReadZip(string path)
+        private static Dictionary<string, byte[]> ReadSignedApk(string path)
         {
-            Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
-            using (ZipFile zip = new ZipFile(path))
-                foreach (ZipEntry e in zip)
-                    using (Stream s = zip.GetInputStream(e))
-                    using (MemoryStream ms = new MemoryStream())
-                    {
-                        s.CopyTo(ms);
-                        files[e.Name] = ms.ToArray();
-                    }
+            Dictionary<string, byte[]> files = TestBooks.ReadZip(path);
             Assert.Contains(files.Keys, n => n.StartsWith("META-INF/") && n.EndsWith(".SF"));
             Assert.Contains(files.Keys, n => n.StartsWith("META-INF/") && n.EndsWith(".RSA"));
             return files;
@@ -66,7 +58,7 @@ namespace Tests
         {
             Book book = TestBooks.TextBook(TestBooks.NewDir());
             string path = MakeApk(book);
-            var files = ReadZip(path);
+            var files = ReadSignedApk(path);
 
             string expected = ChapterTool.HtmlFilter(book.ChapterList[0].Content) + ChapterTool.HtmlFilter(book.ChapterList[1].Content);
             Assert.Equal(expected, Encoding.UTF8.GetString(files["assets/book_content.txt"]).TrimStart('\uFEFF'));
@@ -88,7 +80,7 @@ namespace Tests
         {
             Book book = TestBooks.ImageBook(TestBooks.NewDir());
             string path = MakeApk(book);
-            var files = ReadZip(path);
+            var files = ReadSignedApk(path);
 
             Assert.True(files.ContainsKey("assets/1/1.jpg"));
             Assert.True(files.ContainsKey("assets/1/2.jpg"));

@@ -23,22 +23,8 @@ namespace Tests
             Assert.True(File.Exists(path));
             Assert.False(Directory.Exists(Path.Combine(book.TempDir, book.BookGUID)));
 
-            Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
             entries = new List<ZipEntry>();
-            using (ZipFile zip = new ZipFile(path))
-            {
-                foreach (ZipEntry e in zip)
-                {
-                    entries.Add(e);
-                    using (Stream s = zip.GetInputStream(e))
-                    using (MemoryStream ms = new MemoryStream())
-                    {
-                        s.CopyTo(ms);
-                        files[e.Name] = ms.ToArray();
-                    }
-                }
-            }
-            return files;
+            return TestBooks.ReadZip(path, entries);
         }
 
         private static string Text(Dictionary<string, byte[]> files, string name)

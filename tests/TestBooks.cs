@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using EBookBuilder;
+using ICSharpCode.SharpZipLib.Zip;
 
 // The UI tests each run a message loop, and two tests share the saved batch settings.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -18,6 +20,25 @@ namespace Tests
             string dir = Path.Combine(Path.GetTempPath(), "xst_tests", Guid.NewGuid().ToString("n"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        /// <summary>
+        /// Reads every entry of a zip file (an EPUB or APK) by name; entries, when given, gets them in
+        /// their order in the file.
+        /// </summary>
+        public static Dictionary<string, byte[]> ReadZip(string path, List<ZipEntry> entries = null)
+        {
+            Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+            using (ZipFile zip = new ZipFile(path))
+                foreach (ZipEntry e in zip)
+                    using (Stream s = zip.GetInputStream(e))
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        if (entries != null) entries.Add(e);
+                        s.CopyTo(ms);
+                        files[e.Name] = ms.ToArray();
+                    }
+            return files;
         }
 
         public static Bitmap Picture(int w, int h, Color color)

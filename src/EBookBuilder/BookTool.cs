@@ -19,14 +19,7 @@ namespace EBookBuilder
         /// </summary>
         public static Bitmap Default_Cover_Model
         {
-            get
-            {
-                using (MemoryStream ms = new MemoryStream(EBookResourceManager.GetBytes("Default_Cover_Model")))
-                using (Image img = Image.FromStream(ms))
-                {
-                    return new Bitmap(img);
-                }
-            }
+            get { return ImageTool.ReadImageFromBytes(EBookResourceManager.GetBytes("Default_Cover_Model")); }
         }
 
         /// <summary>

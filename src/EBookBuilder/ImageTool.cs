@@ -18,7 +18,15 @@ namespace EBookBuilder
         /// <param name="path">图片文件路径</param>
         public static Image ReadImageFromFile(string path)
         {
-            using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(path)))
+            return ReadImageFromBytes(File.ReadAllBytes(path));
+        }
+
+        /// <summary>
+        /// 从内存中的图片数据创建一个独立的Bitmap
+        /// </summary>
+        internal static Bitmap ReadImageFromBytes(byte[] bytes)
+        {
+            using (MemoryStream ms = new MemoryStream(bytes))
             using (Image img = Image.FromStream(ms))
             {
                 return new Bitmap(img);

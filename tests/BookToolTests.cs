@@ -38,19 +38,22 @@ namespace Tests
         }
 
         [Fact]
-        public void TextChaptersReadUtf8WithAndWithoutBom()
+        public void TextChaptersReadUtf8WithAndWithoutBomAndGbk()
         {
             string dir = TestBooks.NewDir();
             string withBom = Path.Combine(dir, "有BOM.txt");
             string noBom = Path.Combine(dir, "无BOM.txt");
             File.WriteAllText(withBom, "中文内容一", new UTF8Encoding(true));
             File.WriteAllText(noBom, "中文内容二", new UTF8Encoding(false));
+            string gbk = Path.Combine(dir, "国标.txt");
+            File.WriteAllText(gbk, "中文内容三", Encoding.GetEncoding("GBK"));
 
-            var chapters = ChapterTool.ReadChapterFromTxtFile(new[] { withBom, noBom });
+            var chapters = ChapterTool.ReadChapterFromTxtFile(new[] { withBom, noBom, gbk });
 
             Assert.Equal("有BOM", chapters[0].Title);
             Assert.Equal("中文内容一", chapters[0].Content);
             Assert.Equal("中文内容二", chapters[1].Content);
+            Assert.Equal("中文内容三", chapters[2].Content);
         }
 
         [Fact]

@@ -15,10 +15,10 @@ namespace Tests
     {
         private const string Source = "第一章\r\n天地玄黄，宇宙洪荒。\r\n第二章\r\n日月盈昃，辰宿列张。";
 
-        private static string WriteSource(string dir)
+        private static string WriteSource(string dir, Encoding encoding)
         {
             string path = Path.Combine(dir, "小说.txt");
-            File.WriteAllText(path, Source, new UTF8Encoding(true));
+            File.WriteAllText(path, Source, encoding);
             return path;
         }
 
@@ -28,7 +28,7 @@ namespace Tests
             string dir = TestBooks.NewDir();
             StringBuilder progress = new StringBuilder();
 
-            var files = TextSpliter.SplitTextFileWithChar(WriteSource(dir), Path.Combine(dir, "out"), 10, s => progress.Append(s));
+            var files = TextSpliter.SplitTextFileWithChar(WriteSource(dir, new UTF8Encoding(true)), Path.Combine(dir, "out"), 10, s => progress.Append(s));
 
             Assert.Equal((Source.Length + 9) / 10, files.Count);
             Assert.Equal(Path.Combine(dir, "out", "小说_1.txt"), files[0]);
@@ -38,11 +38,11 @@ namespace Tests
         }
 
         [Fact]
-        public void SplitByFileCountGivesThatManyPiecesThatJoinBack()
+        public void SplitByFileCountOfAGbkFileGivesThatManyPiecesThatJoinBack()
         {
             string dir = TestBooks.NewDir();
 
-            var files = TextSpliter.SplitTextFileWithFileCount(WriteSource(dir), dir, 3, null);
+            var files = TextSpliter.SplitTextFileWithFileCount(WriteSource(dir, Encoding.GetEncoding("GBK")), dir, 3, null);
 
             Assert.Equal(3, files.Count);
             Assert.Equal(Path.Combine(dir, "小说_3.txt"), files[2]);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using EBookBuilder;
 using Xunit;
@@ -95,7 +96,7 @@ namespace Tests
         {
             Book book = BookWith("一");
             string file = Path.Combine(TestBooks.NewDir(), "拖入.txt");
-            File.WriteAllText(file, "拖入的正文");
+            File.WriteAllText(file, "拖入的正文", Encoding.Default);
             using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
             ui.Do(main =>
             {

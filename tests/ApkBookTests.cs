@@ -25,7 +25,7 @@ namespace Tests
             string path = Path.Combine(book.BookFileOutputDir, book.BookName + ".apk");
             Assert.True(File.Exists(path));
             Assert.False(Directory.Exists(Path.Combine(book.TempDir, "APK_MODEL_" + book.BookGUID)));
-            Assert.False(Directory.Exists(Path.Combine(book.TempDir, "APK_Zips")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(book.TempDir, "APK_Zips"), book.BookGUID + "*"));
             return path;
         }
 

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using EBookBuilder;
 using Xunit;
 
@@ -30,6 +32,30 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(dir, "output", "测试书_12.jpg")));
             using (var img = ImageTool.ReadImageFromFile(Path.Combine(dir, "output", "测试书_12_Mini.jpg")))
                 Assert.Equal(new System.Drawing.Size(100, 120), img.Size);
+        }
+
+        [Fact]
+        public void ThreeProjectsOnThreeThreadsAllBecomeApks()
+        {
+            string dir = TestBooks.NewDir();
+            List<string> projects = new List<string>();
+            foreach (string name in new[] { "甲", "乙", "丙" })
+            {
+                Book book = TestBooks.TextBook(dir);
+                book.BookName = name;
+                string path = Path.Combine(dir, name + ".book");
+                BookTool.SaveProject(book, ref path);
+                projects.Add(path);
+            }
+            MakeBookConfig config = new MakeBookConfig { BookOutputDir = Path.Combine(dir, "output"), TempFilesDir = Path.Combine(dir, "temp"), MaxThreadCount = 3 };
+            EBookBatchMaker maker = new EBookBatchMaker(projects, config);
+            CountdownEvent finished = new CountdownEvent(3);
+            maker.OnFinishBookMake += (b, msg, ms) => finished.Signal();
+
+            maker.StartThread();
+
+            Assert.True(finished.Wait(300000));
+            Assert.All(new[] { "甲", "乙", "丙" }, name => Assert.True(File.Exists(Path.Combine(config.BookOutputDir, name + ".apk"))));
         }
     }
 }

@@ -72,6 +72,7 @@ namespace Tests
             Form form = null;
             TextBox textBox = null;
             ListView listView = null;
+            Thread changedOn = null;
             ManualResetEvent shown = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
             {
@@ -79,6 +80,10 @@ namespace Tests
                 textBox = new TextBox { Multiline = true };
                 listView = new ListView();
                 listView.Items.Add("旧项");
+                // A hidden box has no handle yet: its text is still changed on the UI thread.
+                TextBox hidden = new TextBox { Visible = false };
+                hidden.TextChanged += (s, e) => changedOn = Thread.CurrentThread;
+                form.Controls.Add(hidden);
                 form.Controls.Add(textBox);
                 form.Controls.Add(listView);
                 form.Shown += (s, e) => shown.Set();
@@ -95,6 +100,7 @@ namespace Tests
                 DelegateTool.SetControlEnabled(textBox, false);
                 listView.AddItemsToListView(true, new ListViewItem("新一"), new ListViewItem("新二"));
                 listView.AddItemsToListView(false, new ListViewItem("新三"));
+                form.Controls.OfType<TextBox>().First(t => !t.Visible).AppendTextToTextBox("三", false);
 
                 string text = null;
                 bool enabled = true;
@@ -108,6 +114,7 @@ namespace Tests
                 Assert.Equal("一二", text);
                 Assert.False(enabled);
                 Assert.Equal(new[] { "新一", "新二", "新三" }, items);
+                Assert.Same(ui, changedOn);
             }
             finally
             {

@@ -113,6 +113,28 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveThatCannotBeWrittenShowsItsErrorAndACancelledSaveDialogDoesNot()
+        {
+            string file = Path.Combine(TestBooks.NewDir(), "文件");
+            File.WriteAllText(file, "");
+            Book book = BookWith("一");
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            ui.Do(main =>
+            {
+                Open(main, book);
+                book.BookProjectFilePath = Path.Combine(file, "书.book");
+                UiHelper.AnswerNextMessageBox(DialogResult.OK);
+                Assert.False((bool)UiHelper.Call(main, "SaveProject"));
+                Assert.Equal("保存电子书时出错", UiHelper.LastAnswered);
+
+                string none = null;
+                UiHelper.AnswerNextMessageBox(DialogResult.Cancel, "DialogForm");
+                Assert.NotEmpty(BookTool.SaveProject(book, ref none));
+                Assert.Null(none);
+            });
+        }
+
+        [Fact]
         public void ChapterEditorSavesANewTextChapterIntoTheBook()
         {
             Book book = BookWith("一");

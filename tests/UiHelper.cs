@@ -97,16 +97,23 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers the next message box that opens on this UI thread.
+        /// The title of the last box answered.
         /// </summary>
-        public static void AnswerNextMessageBox(DialogResult answer)
+        public static string LastAnswered;
+
+        /// <summary>
+        /// Answers the next message box (or, with kind "DialogForm", file dialog) that opens on this
+        /// UI thread.
+        /// </summary>
+        public static void AnswerNextMessageBox(DialogResult answer, string kind = "MessageBox")
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains(kind));
                 if (box == null) return;
                 timer.Stop();
+                LastAnswered = box.Text;
                 // Setting the result closes the modal box with that answer.
                 box.DialogResult = answer;
             };

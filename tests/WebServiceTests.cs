@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,7 +9,10 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
+using EBookBuilder;
 using Xunit;
+using 小书童;
 using 小书童.Common;
 using 小书童.ContentForms;
 using 小书童.UpdateTool;
@@ -43,24 +48,23 @@ namespace Tests
             return port;
         }
 
-        [Fact]
-        public void HttpToolFetchesPagesAndFilesAndReportsFailures()
+        /// <summary>
+        /// Answers every request on a loopback address with what answer gives for its URL, or 404
+        /// for null.
+        /// </summary>
+        private static HttpListener Serve(string prefix, Func<Uri, byte[]> answer)
         {
-            int port = FreePort();
-            string prefix = string.Format("http://127.0.0.1:{0}/", port);
-            byte[] file = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
-            Thread server = new Thread(() =>
+            new Thread(() =>
             {
                 try
                 {
                     while (listener.IsListening)
                     {
                         HttpListenerContext context = listener.GetContext();
-                        string path = context.Request.Url.AbsolutePath;
-                        byte[] body = path == "/page" ? Encoding.UTF8.GetBytes("搜索结果") : path == "/file" ? file : new byte[0];
+                        byte[] body = answer(context.Request.Url) ?? new byte[0];
                         context.Response.StatusCode = body.Length == 0 ? 404 : 200;
                         context.Response.ContentLength64 = body.Length;
                         context.Response.OutputStream.Write(body, 0, body.Length);
@@ -69,8 +73,17 @@ namespace Tests
                 }
                 catch (HttpListenerException) { }
                 catch (ObjectDisposedException) { }
-            }) { IsBackground = true };
-            server.Start();
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void HttpToolFetchesPagesAndFilesAndReportsFailures()
+        {
+            int port = FreePort();
+            string prefix = string.Format("http://127.0.0.1:{0}/", port);
+            byte[] file = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            HttpListener listener = Serve(prefix, url => url.AbsolutePath == "/page" ? Encoding.UTF8.GetBytes("搜索结果") : url.AbsolutePath == "/file" ? file : null);
             try
             {
                 HttpTool http = new HttpTool();
@@ -97,23 +110,64 @@ namespace Tests
         }
 
         [Fact]
-        public void SmartPageTurnsTheServiceAnswerIntoBooks()
+        public void SmartPageSkipsAnswersItCannotRead()
         {
             FrmSmartMakeBook page = new FrmSmartMakeBook();
             MethodInfo parse = typeof(FrmSmartMakeBook).GetMethod("GetBookListFromResponeText", BindingFlags.Instance | BindingFlags.NonPublic);
-            string answer = "[{\"bookid\":\"1\",\"logo\":\"http://api.bookservice.example/covers/1.jpg\",\"bookname\":\"西游记\",\"author\":\"吴承恩\"}," +
-                            "{\"bookid\":\"2\",\"logo\":\"http://api.bookservice.example/covers/2.jpg\",\"bookname\":\"三国演义\",\"author\":\"罗贯中\"}]";
 
-            IList books = (IList)parse.Invoke(page, new object[] { answer });
-
-            Assert.Equal(2, books.Count);
-            Func<object, string, object> get = (o, name) => o.GetType().GetProperty(name).GetValue(o);
-            Assert.Equal(2, get(books[1], "BookID"));
-            Assert.Equal("三国演义", get(books[1], "BookName"));
-            Assert.Equal("罗贯中", get(books[1], "Author"));
-            Assert.Equal("http://api.bookservice.example/covers/1.jpg", get(books[0], "CoverImageUrl"));
             Assert.Empty((IList)parse.Invoke(page, new object[] { "[]" }));
             Assert.Empty((IList)parse.Invoke(page, new object[] { "{\"bookid\":\"x\",\"logo\":\"u\",\"bookname\":\"n\",\"author\":\"a\"}" }));
+        }
+
+        [Fact]
+        public void SmartPageFindsTwoBooksWithCoversAndOpensTheChosenOne()
+        {
+            string dir = TestBooks.NewDir();
+            string project = Path.Combine(dir, "书.book");
+            BookTool.SaveProject(TestBooks.TextBook(dir), ref project);
+            MemoryStream cover = new MemoryStream();
+            TestBooks.Picture(96, 128, Color.Red).Save(cover, ImageFormat.Png);
+            string record = "{{\"bookid\":\"{0}\",\"logo\":\"http://api.bookservice.example/covers/{0}.png\",\"bookname\":\"{1}\",\"author\":\"作者\"}}";
+            byte[] search = Encoding.UTF8.GetBytes("[" + string.Format(record, 1, "西游记") + "," + string.Format(record, 2, "测试书") + "]");
+            // The service's address is fixed in the page, so the listener stands in as the proxy.
+            int port = FreePort();
+            HttpListener listener = Serve(string.Format("http://*:{0}/", port), url =>
+                url.Query == "?key=ce" ? search
+                : url.Query == "?id=2" ? Encoding.UTF8.GetBytes("{\"result\":\"http://api.bookservice.example/books/2.book\"}")
+                : url.AbsolutePath.StartsWith("/covers/") ? cover.ToArray()
+                : url.AbsolutePath == "/books/2.book" ? File.ReadAllBytes(project) : null);
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy(string.Format("http://127.0.0.1:{0}/", port));
+            try
+            {
+                using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+                {
+                    FrmSmartMakeBook page = null;
+                    ListView books = null;
+                    ui.Do(main =>
+                    {
+                        UiHelper.Call(main, "frmMain_OnButtonAction", MainFormButtonAction.智能制作电子书);
+                        page = UiHelper.Field<Panel>(main, "panMain").Controls.OfType<FrmSmartMakeBook>().Single();
+                        books = UiHelper.Field<ListView>(page, "lvBooks");
+                        UiHelper.Field<TextBox>(page, "txtKeyword").Text = "ce";
+                        UiHelper.Click(page, "btnSearch_Click");
+                    });
+                    Assert.True(ui.WaitFor(main => books.Items.Count == 2, 30));
+                    ui.Do(main =>
+                    {
+                        books.Items[1].Selected = true;
+                        UiHelper.Click(page, "btnMakeBook_Click");
+                    });
+                    Assert.True(ui.WaitFor(main => main.Book != null, 30));
+                    ui.Do(main => Assert.Equal(new[] { "第一章", "第二章" }, main.Book.ChapterList.Select(c => c.Title)));
+                }
+            }
+            finally
+            {
+                listener.Stop();
+                WebRequest.DefaultWebProxy = proxy;
+                File.Delete(Path.Combine(Environment.CurrentDirectory, "测试书.book"));
+            }
         }
     }
 }

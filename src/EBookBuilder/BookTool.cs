@@ -63,37 +63,30 @@ namespace EBookBuilder
         /// </summary>
         /// <param name="book">电子书</param>
         /// <param name="path">项目文件路径</param>
-        /// <returns>成功返回空字符串，否则返回错误信息</returns>
+        /// <returns>成功返回空字符串，用户取消选择保存位置时返回提示信息；写入出错时抛出异常</returns>
         public static string SaveProject(Book book, ref string path)
         {
-            try
+            if (string.IsNullOrEmpty(path))
             {
-                if (string.IsNullOrEmpty(path))
+                using (SaveFileDialog fd = new SaveFileDialog())
                 {
-                    using (SaveFileDialog fd = new SaveFileDialog())
-                    {
-                        fd.Filter = ProjectFileFilter;
-                        fd.Title = "保存电子书项目";
-                        fd.FileName = book.BookName;
-                        if (fd.ShowDialog() != DialogResult.OK)
-                            return "没有选择保存位置！";
-                        path = fd.FileName;
-                    }
+                    fd.Filter = ProjectFileFilter;
+                    fd.Title = "保存电子书项目";
+                    fd.FileName = book.BookName;
+                    if (fd.ShowDialog() != DialogResult.OK)
+                        return "没有选择保存位置！";
+                    path = fd.FileName;
                 }
-                string dir = Path.GetDirectoryName(Path.GetFullPath(path));
-                if (!Directory.Exists(dir))
-                    Directory.CreateDirectory(dir);
-                book.BookProjectFilePath = path;
-                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
-                {
-                    new BinaryFormatter().Serialize(fs, book);
-                }
-                return string.Empty;
             }
-            catch (Exception ex)
+            string dir = Path.GetDirectoryName(Path.GetFullPath(path));
+            if (!Directory.Exists(dir))
+                Directory.CreateDirectory(dir);
+            book.BookProjectFilePath = path;
+            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
-                return ex.Message;
+                new BinaryFormatter().Serialize(fs, book);
             }
+            return string.Empty;
         }
     }
 }

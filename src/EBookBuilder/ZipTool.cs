@@ -9,11 +9,24 @@ namespace EBookBuilder
     public static class ZipTool
     {
         /// <summary>
-        /// 把zip文件解压到指定目录
+        /// 把zip文件解压到指定目录：每个文件先写到旁边的临时文件再换上去，
+        /// 正在读旧文件的程序（如另一本书签名时的java）不会读到写了一半的文件
         /// </summary>
         public static void UnZip(string zipPath, string folder)
         {
-            new FastZip().ExtractZip(zipPath, folder, null);
+            using (ZipFile zip = new ZipFile(zipPath))
+                foreach (ZipEntry entry in zip)
+                {
+                    string path = Path.Combine(folder, entry.Name);
+                    Directory.CreateDirectory(entry.IsDirectory ? path : Path.GetDirectoryName(path));
+                    if (entry.IsDirectory) continue;
+                    string temp = path + ".tmp";
+                    using (Stream input = zip.GetInputStream(entry))
+                    using (FileStream output = File.Create(temp))
+                        input.CopyTo(output);
+                    if (File.Exists(path)) File.Replace(temp, path, null);
+                    else File.Move(temp, path);
+                }
         }
 
         /// <summary>

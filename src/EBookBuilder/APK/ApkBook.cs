@@ -484,14 +484,16 @@ namespace EBookBuilder.APK
         }
         /// <summary>
         /// Errors here are logged, not thrown, so cleanup never turns a finished build into a
-        /// failure. The tool folders are kept, which lets later builds skip unpacking apktool.
+        /// failure. The tool folders and the shared zips folder are kept, which lets later builds
+        /// skip unpacking apktool; only this build's own packages are removed from the zips folder.
         /// </summary>
         private void Step6_ClearTempFiles()
         {
             try
             {
                 Directory.Delete(TempDir_APK_Model, true);
-                Directory.Delete(TempDir_APK_Zips, true);
+                File.Delete(Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + ".apk"));
+                File.Delete(Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + "_signed.apk"));
             }
             catch (Exception ex)
             {

@@ -180,8 +180,11 @@ namespace 小书童.ContentForms
             {
                 try
                 {
-                    Image img = Image.FromStream(WebRequest.Create(CoverImageUrl).GetResponse().GetResponseStream());
-                    return img;
+                    // The picture is copied whole and the response closed, so the cover's connection
+                    // goes back for the next request.
+                    using (WebResponse response = WebRequest.Create(CoverImageUrl).GetResponse())
+                    using (Image img = Image.FromStream(response.GetResponseStream()))
+                        return new Bitmap(img);
                 }
                 catch (Exception ex)
                 {

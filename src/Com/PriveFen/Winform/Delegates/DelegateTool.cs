@@ -9,12 +9,15 @@ namespace Com.PriveFen.Winform.Delegates
     public static class DelegateTool
     {
         /// <summary>
-        /// 在控件的线程上执行操作
+        /// 在控件的线程上执行操作；控件还没有句柄（如隐藏的面板里的文本框）时，通过已有句柄的上级控件转到界面线程
         /// </summary>
         private static void Run(Control control, Action action)
         {
-            if (control.InvokeRequired)
-                control.Invoke(action);
+            Control owner = control;
+            while (!owner.IsHandleCreated && owner.Parent != null)
+                owner = owner.Parent;
+            if (owner.InvokeRequired)
+                owner.Invoke(action);
             else
                 action();
         }

@@ -56,7 +56,8 @@ namespace Tests
         [Fact]
         public void TextBookBecomesASignedApkWithContentAndChapterOffsets()
         {
-            Book book = TestBooks.TextBook(TestBooks.NewDir());
+            // Its temporary and output folders have Chinese characters in their path.
+            Book book = TestBooks.TextBook(Path.Combine(TestBooks.NewDir(), "书童工作"));
             string path = MakeApk(book);
             var files = ReadSignedApk(path);
 

@@ -38,15 +38,7 @@ namespace Tests
         public void ThreeProjectsOnThreeThreadsAllBecomeApks()
         {
             string dir = TestBooks.NewDir();
-            List<string> projects = new List<string>();
-            foreach (string name in new[] { "甲", "乙", "丙" })
-            {
-                Book book = TestBooks.TextBook(dir);
-                book.BookName = name;
-                string path = Path.Combine(dir, name + ".book");
-                BookTool.SaveProject(book, ref path);
-                projects.Add(path);
-            }
+            List<string> projects = TestBooks.SaveTextProjects(dir, "甲", "乙", "丙");
             MakeBookConfig config = new MakeBookConfig { BookOutputDir = Path.Combine(dir, "output"), TempFilesDir = Path.Combine(dir, "temp"), MaxThreadCount = 3 };
             EBookBatchMaker maker = new EBookBatchMaker(projects, config);
             CountdownEvent finished = new CountdownEvent(3);

@@ -192,13 +192,7 @@ namespace Tests
         public void BatchPageLoadsTheProjectsOfAFolderAndMakesThem()
         {
             string dir = TestBooks.NewDir();
-            foreach (string name in new[] { "甲", "乙" })
-            {
-                Book book = TestBooks.TextBook(dir);
-                book.BookName = name;
-                string path = Path.Combine(dir, name + ".book");
-                Assert.Equal(string.Empty, BookTool.SaveProject(book, ref path));
-            }
+            TestBooks.SaveTextProjects(dir, "甲", "乙");
             File.WriteAllText(Path.Combine(dir, "说明.txt"), "不是项目");
             string outDir = Path.Combine(dir, "out");
             using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))

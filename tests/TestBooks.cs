@@ -56,6 +56,23 @@ namespace Tests
             return book;
         }
 
+        /// <summary>
+        /// Saves a text book under each name as a project in dir and returns their paths.
+        /// </summary>
+        public static List<string> SaveTextProjects(string dir, params string[] names)
+        {
+            List<string> paths = new List<string>();
+            foreach (string name in names)
+            {
+                Book book = TextBook(dir);
+                book.BookName = name;
+                string path = Path.Combine(dir, name + ".book");
+                Xunit.Assert.Equal(string.Empty, BookTool.SaveProject(book, ref path));
+                paths.Add(path);
+            }
+            return paths;
+        }
+
         public static Book ImageBook(string dir)
         {
             Book book = TextBook(dir);

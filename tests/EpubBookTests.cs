@@ -76,11 +76,16 @@ namespace Tests
         public void TextBookMakesAValidEpubWithItsChapters()
         {
             Book book = TestBooks.TextBook(TestBooks.NewDir());
+            book.ChapterList[0].Content += "\r\n<b>粗体</b>与&符号";
             List<ZipEntry> entries;
             var files = MakeAndRead(book, out entries);
 
             Assert.Equal(new[] { "coverpage.html", "chapter1.html", "chapter2.html" }, CheckPackage(book, files, entries));
             Assert.Contains("<P>第二行</P>", Text(files, "chapter1.html"));
+            // Tags in the text are filtered out and the page stays well-formed.
+            XmlDocument page = new XmlDocument();
+            page.LoadXml(Text(files, "chapter1.html"));
+            Assert.Equal("粗体与&符号", page.GetElementsByTagName("P")[2].InnerText);
             Assert.Contains("<h3>第二章</h3>", Text(files, "chapter2.html"));
             Assert.Contains("另一章的正文", Text(files, "chapter2.html"));
             Assert.Contains("<h1>测试书</h1>", Text(files, "coverpage.html"));

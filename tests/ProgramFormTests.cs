@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using EBookBuilder;
 using Xunit;
@@ -127,6 +128,14 @@ namespace Tests
                 Assert.False((bool)UiHelper.Call(main, "SaveProject"));
                 Assert.Equal("保存电子书时出错", UiHelper.LastAnswered);
 
+                // Yes to saving on closing, then the save's error: the window stays open.
+                main.IsSaved = false;
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                UiHelper.AnswerNextMessageBox(DialogResult.Yes, count: 2);
+                UiHelper.Call(main, "FrmMain_FormClosing", main, closing);
+                Assert.True(closing.Cancel);
+                Assert.Equal("保存电子书时出错", UiHelper.LastAnswered);
+
                 string none = null;
                 UiHelper.AnswerNextMessageBox(DialogResult.Cancel, "DialogForm");
                 Assert.NotEmpty(BookTool.SaveProject(book, ref none));
@@ -189,10 +198,77 @@ namespace Tests
         }
 
         [Fact]
+        public void ResizeThatFailsShowsItsErrorAndKeepsTheDialogOpen()
+        {
+            Book book = TestBooks.ImageBook(TestBooks.NewDir());
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            {
+                FrmResizeImage dialog = null;
+                ui.Do(main =>
+                {
+                    FrmChapterList page = Open(main, book);
+                    List(page).Items[0].Selected = true;
+                    main.BeginInvoke(new Action(() => UiHelper.Click(page, "调整图片大小RToolStripMenuItem_Click")));
+                });
+                Assert.True(ui.WaitFor(main => (dialog = Application.OpenForms.OfType<FrmResizeImage>().FirstOrDefault()) != null, 30));
+                ui.Do(main =>
+                {
+                    // A width no bitmap can have, with the height kept in scale.
+                    UiHelper.Field<RadioButton>(dialog, "rbtResizeType_Width").Checked = true;
+                    UiHelper.Field<NumericUpDown>(dialog, "txtWidth").Value = 10000000;
+                    UiHelper.Field<CheckBox>(dialog, "ckbKeepScale").Checked = true;
+                    UiHelper.LastAnswered = null;
+                    UiHelper.AnswerNextMessageBox(DialogResult.OK);
+                    UiHelper.Click(dialog, "btnResizeImage_Click");
+                });
+                Assert.True(ui.WaitFor(main => UiHelper.LastAnswered != null, 30));
+                Assert.Equal("调整尺寸时出错", UiHelper.LastAnswered);
+                ui.Do(main =>
+                {
+                    Assert.True(dialog.Visible);
+                    dialog.Close();
+                });
+                Assert.True(ui.WaitFor(main => !Application.OpenForms.OfType<FrmResizeImage>().Any(), 30));
+            }
+        }
+
+        [Fact]
+        public void SplitterStartsNoSecondSplitWhileOneRuns()
+        {
+            string dir = TestBooks.NewDir();
+            string source = Path.Combine(dir, "长文.txt");
+            File.WriteAllText(source, new string('字', 5000), Encoding.UTF8);
+            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            {
+                FrmTxtFileSpliter splitter = null;
+                ui.Do(main =>
+                {
+                    UiHelper.Click(main, "文本文件分割SToolStripMenuItem_Click");
+                    splitter = Application.OpenForms.OfType<FrmTxtFileSpliter>().Single();
+                    UiHelper.Field<TextBox>(splitter, "txtSourceTxtFile").Text = source;
+                    UiHelper.Field<TextBox>(splitter, "txtFileSavePath").Text = dir;
+                    UiHelper.Field<NumericUpDown>(splitter, "txtCharCount").Value = 1000;
+                    UiHelper.AnswerNextMessageBox(DialogResult.OK, count: 2);
+                    UiHelper.Click(splitter, "btBeginSplite_Click");
+                    UiHelper.Click(splitter, "btBeginSplite_Click");
+                });
+                Assert.True(ui.WaitFor(main => UiHelper.Field<TextBox>(splitter, "txtProgress").Text.Contains("分割完成"), 30));
+                Thread.Sleep(1000);
+                ui.Do(main =>
+                {
+                    string progress = UiHelper.Field<TextBox>(splitter, "txtProgress").Text;
+                    Assert.Single(progress.Split(new[] { "开始分割" }, StringSplitOptions.None).Skip(1));
+                    splitter.Close();
+                });
+            }
+            Assert.Equal(5, Directory.GetFiles(dir, "长文_*.txt").Length);
+        }
+
+        [Fact]
         public void BatchPageLoadsTheProjectsOfAFolderAndMakesThem()
         {
             string dir = TestBooks.NewDir();
-            TestBooks.SaveTextProjects(dir, "甲", "乙");
+            TestBooks.SaveTextProjects(dir, "{甲}", "乙");
             File.WriteAllText(Path.Combine(dir, "说明.txt"), "不是项目");
             string outDir = Path.Combine(dir, "out");
             using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
@@ -218,7 +294,7 @@ namespace Tests
                 Assert.True(ui.WaitFor(main => Directory.Exists(outDir) && Directory.GetFiles(outDir).Length == 2, 60));
             }
             File.Delete(MakeBookConfig.DefaultConfigPath);
-            Assert.Equal(new[] { "乙.epub", "甲.epub" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "{甲}.epub", "乙.epub" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]

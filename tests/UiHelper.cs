@@ -103,16 +103,18 @@ namespace Tests
 
         /// <summary>
         /// Answers the next message box (or, with kind "DialogForm", file dialog) that opens on this
-        /// UI thread.
+        /// UI thread, or the next count boxes one after another.
         /// </summary>
-        public static void AnswerNextMessageBox(DialogResult answer, string kind = "MessageBox")
+        public static void AnswerNextMessageBox(DialogResult answer, string kind = "MessageBox", int count = 1)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            Form answered = null;
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains(kind));
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains(kind) && f != answered);
                 if (box == null) return;
-                timer.Stop();
+                if (--count == 0) timer.Stop();
+                answered = box;
                 LastAnswered = box.Text;
                 // Setting the result closes the modal box with that answer.
                 box.DialogResult = answer;

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using EBookBuilder;
 using Xunit;
 using 小书童;
@@ -32,6 +33,11 @@ namespace Tests
             Assert.Equal("小书童", server.AssemblyName);
             Assert.Equal(new Version(2, 0, 0, 0), server.AssemblyVersion);
             Assert.Equal("http://api.bookservice.example/down.zip", server.DownLoadUrl);
+            // A document that starts with an XML declaration loads from its root element too.
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            doc.InsertBefore(doc.CreateXmlDeclaration("1.0", "utf-8", null), doc.DocumentElement);
+            Assert.Equal(new Version(2, 0, 0, 0), new SoftInfo(doc).AssemblyVersion);
             SoftInfo local = new SoftInfo(typeof(SoftInfo).Assembly);
             Assert.False(server.Equals(local));
             Assert.True(new SoftInfo { AssemblyVersion = local.AssemblyVersion }.Equals(local));
@@ -66,7 +72,9 @@ namespace Tests
                         HttpListenerContext context = listener.GetContext();
                         byte[] body = answer(context.Request.Url) ?? new byte[0];
                         context.Response.StatusCode = body.Length == 0 ? 404 : 200;
-                        context.Response.ContentLength64 = body.Length;
+                        // Paths under /chunked/ are sent without a length.
+                        if (context.Request.Url.AbsolutePath.StartsWith("/chunked/")) context.Response.SendChunked = true;
+                        else context.Response.ContentLength64 = body.Length;
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
@@ -83,7 +91,7 @@ namespace Tests
             int port = FreePort();
             string prefix = string.Format("http://127.0.0.1:{0}/", port);
             byte[] file = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
-            HttpListener listener = Serve(prefix, url => url.AbsolutePath == "/page" ? Encoding.UTF8.GetBytes("搜索结果") : url.AbsolutePath == "/file" ? file : null);
+            HttpListener listener = Serve(prefix, url => url.AbsolutePath == "/page" ? Encoding.UTF8.GetBytes("搜索结果") : url.AbsolutePath.EndsWith("/file") ? file : null);
             try
             {
                 HttpTool http = new HttpTool();
@@ -97,6 +105,18 @@ namespace Tests
                 Assert.True(http.DownloadFile(prefix + "file", saved));
                 Assert.Equal(file, File.ReadAllBytes(saved));
                 Assert.Equal(100, lastPercent);
+
+                // Without a length the file still comes whole, with no percentage below zero.
+                lastPercent = 0;
+                Assert.True(http.DownloadFile(prefix + "chunked/file", saved));
+                Assert.Equal(file, File.ReadAllBytes(saved));
+                Assert.Equal(0, lastPercent);
+
+                // Downloads that cannot be written give their connections back.
+                string unwritable = Path.Combine(TestBooks.NewDir(), "无此目录", "下载.book");
+                for (int i = 0; i < 3; i++)
+                    Assert.False(http.DownloadFile(prefix + "file", unwritable));
+                Assert.True(System.Threading.Tasks.Task.Run(() => http.RequestWeb(prefix + "page", out text)).Wait(20000));
 
                 Assert.False(http.RequestWeb(prefix + "missing", out text));
                 Assert.Equal(string.Empty, text);

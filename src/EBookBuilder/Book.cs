@@ -181,6 +181,8 @@ namespace EBookBuilder
         {
             this.CoverImage.Dispose();
             this.CoverImage = null;
+            foreach (Chapter chapter in this.ChapterList)
+                foreach (System.Drawing.Image image in chapter.ImageList) image.Dispose();
             this.ChapterList.Clear();
         }
 

@@ -119,9 +119,9 @@ namespace EBookBuilder
                 textLine = System.Text.RegularExpressions.Regex.Replace(textLine, @"&(copy|#169);", "\xa9", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 // Any numeric entity not handled above is dropped.
                 textLine = System.Text.RegularExpressions.Regex.Replace(textLine, @"&#(\d+);", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                textLine.Replace("<", "");
-                textLine.Replace(">", "");
-                textLine.Replace("\r\n", "");
+                textLine = textLine.Replace("<", "");
+                textLine = textLine.Replace(">", "");
+                textLine = textLine.Replace("\r\n", "");
 
                 // Every kept line, including the last, ends with Environment.NewLine.
                 outputText.AppendLine(textLine);

@@ -54,6 +54,7 @@ namespace EBookBuilder
         {
            
             ShowMessage("线程“{0}”已启动",System.Threading.Thread.CurrentThread.Name);
+            int runningThreadCount = 1;
             // Each pass takes the head of the list under the lock, so two workers never receive
             // the same project.
             while (true)
@@ -78,7 +79,7 @@ namespace EBookBuilder
                 // list does.
                 if (string.IsNullOrEmpty(bookProject))//表示没有需要处理的项目文件
                 {
-                    _currentThreadCount--;
+                    runningThreadCount = System.Threading.Interlocked.Decrement(ref _currentThreadCount);
                     break;
                 }
 
@@ -98,9 +99,9 @@ namespace EBookBuilder
             ShowMessage("线程“{0}”正在退出", System.Threading.Thread.CurrentThread.Name);
 
             //判断是不是所有线程都处理完成了
-            if (_currentThreadCount < 1)
+            if (runningThreadCount < 1)
             {
-                // Reached only when no worker is still counted as running.
+                // Reached only by the last worker to leave, so the event is raised once.
                 if (this.OnAllBookFinished != null)
                 {
                     OnAllBookFinished.Invoke();
@@ -160,12 +161,16 @@ namespace EBookBuilder
                     isSuccess = apkBook.MakeBook(out message);
                     ShowBookMessage(book, isSuccess ? "【APK成功】" : ("【APK失败】" + message));
                     resultMessage += string.Format("APK:{0} ", isSuccess ? "成功" : "失败");
-                    SuccessedCount += (isSuccess ? 1 : 0);
-                    FailedCount += (isSuccess ? 0 : 1);
+                    lock (this)
+                    {
+                        SuccessedCount += (isSuccess ? 1 : 0);
+                        FailedCount += (isSuccess ? 0 : 1);
+                    }
 
                     // tempPercent holds the last share this stage reported. Adding it makes
-                    // finishedPercent the base for the next stage.
+                    // finishedPercent the base for the next stage, which starts from zero.
                     finishedPercent += tempPercent;
+                    tempPercent = 0;
                     apkBook.Dispose();
                 }
 
@@ -186,10 +191,14 @@ namespace EBookBuilder
                     isSuccess = epubBook.MakeBook(out message);
                     ShowBookMessage(book, isSuccess ? "【EPUB成功】" : ("【EPUB失败】" + message));
                     resultMessage += string.Format("EPUB:{0} ", isSuccess ? "成功" : "失败");
-                    SuccessedCount += (isSuccess ? 1 : 0);
-                    FailedCount += (isSuccess ? 0 : 1);
+                    lock (this)
+                    {
+                        SuccessedCount += (isSuccess ? 1 : 0);
+                        FailedCount += (isSuccess ? 0 : 1);
+                    }
 
                     finishedPercent += tempPercent;
+                    tempPercent = 0;
                     epubBook.Dispose();
                 }
 
@@ -205,7 +214,7 @@ namespace EBookBuilder
                         book.GetBookFileNameWithNameStyle(config.NameStyle));
                     ImageTool.SaveImageToFile(book.CoverImage, filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                     ShowBookMessage(book, "封面导出成功！");
-                    SuccessedCount += 1;
+                    lock (this) SuccessedCount += 1;
 
                     tempPercent += 50;
                     ShowBookProgress(book, finishedPercent + tempPercent, totalPercent);
@@ -216,12 +225,13 @@ namespace EBookBuilder
                     filePath = string.Format("{0}\\{1}_Mini.jpg",
                         book.BookFileOutputDir,
                         book.GetBookFileNameWithNameStyle(config.NameStyle));
-                    ImageTool.SaveImageToFile(
-                        ImageTool.ResizeImage(book.CoverImage, new System.Drawing.Size(100, 120)), 
-                        filePath, 
-                        System.Drawing.Imaging.ImageFormat.Jpeg);
+                    using (System.Drawing.Image preview = ImageTool.ResizeImage(book.CoverImage, new System.Drawing.Size(100, 120)))
+                        ImageTool.SaveImageToFile(
+                            preview, 
+                            filePath, 
+                            System.Drawing.Imaging.ImageFormat.Jpeg);
                     ShowBookMessage(book, "缩略图导出成功！");
-                    SuccessedCount += 1;
+                    lock (this) SuccessedCount += 1;
 
                     tempPercent += 50;
                     ShowBookProgress(book, finishedPercent + tempPercent, totalPercent);
@@ -330,9 +340,10 @@ namespace EBookBuilder
             // threads do not keep the process alive on exit.
             for (int i = 0; i < Config.MaxThreadCount && i < BookProjectFileList.Count; i++)
             {
+                // Counted before it starts, so a worker that finds the list empty at once cannot
+                // take the count to zero while others are still starting.
+                System.Threading.Interlocked.Increment(ref _currentThreadCount);
                 new System.Threading.Thread(RunBatchMake) { Name = (i + 1).ToString(), IsBackground = true }.Start();
-
-                _currentThreadCount ++;
             }
         }
     }

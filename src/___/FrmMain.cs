@@ -69,9 +69,9 @@ namespace 小书童
         /// <param name="args"></param>
         private void ShowMessage(string message, params object[] args)
         {
-            // The message is a format string. Literal braces must be doubled or string.Format
-            // throws, even when no args are passed.
-            message = string.Format(message, args);
+            // The message is a format string only when args are passed, so a finished text such as a
+            // book name may hold braces.
+            if (args.Length > 0) message = string.Format(message, args);
             labStatusMessage.SetControlText(message);
         }
 
@@ -82,8 +82,8 @@ namespace 小书童
         /// <param name="args"></param>
         private void ShowProgressInfo(string message, params object[] args)
         {
-            // Same rule as ShowMessage: braces in message must be doubled.
-            message = string.Format(message, args);
+            // Same rule as ShowMessage: only a message with args is formatted.
+            if (args.Length > 0) message = string.Format(message, args);
             labProcessinfo.SetControlText(message);
         }
         private void ShowMemoryAndCPU()
@@ -462,13 +462,22 @@ namespace 小书童
                     };
                     // The read runs on a pool thread, and this callback also runs there after
                     // ImportChaper has returned. Errors from the read resurface at EndInvoke
-                    // inside the callback, outside the surrounding catch. The delegate itself is
-                    // passed as state.
+                    // inside the callback and are reported there. The delegate itself is passed
+                    // as state.
                     readChapterFunc.BeginInvoke(ofd.FileNames, show, result =>
                     {
                         if (result.IsCompleted)
                         {
-                            var chapterList = readChapterFunc.EndInvoke(result);
+                            List<Chapter> chapterList;
+                            try
+                            {
+                                chapterList = readChapterFunc.EndInvoke(result);
+                            }
+                            catch (Exception ex)
+                            {
+                                FormCommon.Error(ex.Message, "导入章节时出错");
+                                return;
+                            }
                             // Chapters are added only when at least one was read and the chapter
                             // list form has registered its action. IsSaved is cleared even when
                             // nothing was imported.
@@ -481,6 +490,7 @@ namespace 小书童
                         }
                     }, readChapterFunc);
                 }
+                ofd.Dispose();
             }
             catch (Exception e)
             {
@@ -497,6 +507,7 @@ namespace 小书童
                 // is not replaced.
                 frm.OnBookChanged += book => IsSaved = false;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception e)
             {
@@ -629,8 +640,12 @@ namespace 小书童
                         }
                         else if (r == DialogResult.Yes)
                         {
-                            // Closing continues whether or not the save succeeded.
-                            SaveProject();
+                            // A failed save keeps the window open, as Cancel does.
+                            if (!SaveProject())
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
                         }
                         else
                         {
@@ -640,6 +655,7 @@ namespace 小书童
                         }
                     }
                 // Reached on every close that was not cancelled.
+                _isFormClosing = true;
                 StaticVariables.AppConfig.Save();
             }
             catch (Exception ex)

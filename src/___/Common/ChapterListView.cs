@@ -56,6 +56,7 @@ namespace 小书童.Common
             Rectangle rect = new Rectangle(1, 1, this.Width - 2, this.Height - 2);
             FormPath = GetRoundedRectPath(rect, 10);
             this.Region = new Region(FormPath);
+            FormPath.Dispose();
         }
         /// <summary>
         /// 创建露出区域
@@ -84,7 +85,10 @@ namespace 小书童.Common
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            // The old region is disposed once the control no longer holds it.
+            Region oldRegion = this.Region;
             this.Region = null;
+            if (oldRegion != null) oldRegion.Dispose();
             // Without rebuilding, the clip would keep the previous size after a resize.
             SetWindowRegion();
             this.Invalidate();
@@ -96,7 +100,8 @@ namespace 小书童.Common
             base.OnPaint(e);
             // Outline spans (0,0) to (Width-4, Height-4); a 200×100 control gets a 196×96
             // rectangle.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(255, 0, 0)), Rectangle.FromLTRB(0, 0, this.Width - 4, this.Height - 4));
+            using (Pen pen = new Pen(Color.FromArgb(255, 0, 0)))
+                e.Graphics.DrawRectangle(pen, Rectangle.FromLTRB(0, 0, this.Width - 4, this.Height - 4));
         }
 
         #endregion

@@ -52,47 +52,48 @@ namespace 小书童.Common
             try
             {
                 HttpWebRequest requset = (HttpWebRequest)WebRequest.Create(URL);
-                HttpWebResponse response = (HttpWebResponse)requset.GetResponse();
-                long contentLength = response.ContentLength;
-
-                // ContentLength is -1 when the server sends no length, so only an explicit zero is
-                // rejected here.
-                if (response.ContentLength != 0)
+                // The response and both streams are closed even when a read or write throws.
+                using (HttpWebResponse response = (HttpWebResponse)requset.GetResponse())
                 {
-                    Stream sr = response.GetResponseStream();
+                    long contentLength = response.ContentLength;
 
-                    //创建本地文件写入流
-                    Stream sw = new FileStream(filename, FileMode.Create);
-
-                    long currentByte = 0;
-                    byte[] by = new byte[1024];
-
-
-                    //从网络读取
-                    int osize = sr.Read(by, 0, (int)by.Length);
-                    while (osize > 0)
+                    // ContentLength is -1 when the server sends no length, so only an explicit zero is
+                    // rejected here.
+                    if (response.ContentLength != 0)
                     {
-                        currentByte = osize + currentByte;
-                        sw.Write(by, 0, osize);
-                        osize = sr.Read(by, 0, (int)by.Length);
-                        if (OnDownloadProgressChanged != null)
+                        using (Stream sr = response.GetResponseStream())
+                        //创建本地文件写入流
+                        using (Stream sw = new FileStream(filename, FileMode.Create))
                         {
-                            // Multiplied before dividing so integer division keeps the percentage:
-                            // 2500 of 5000 bytes gives 250000 / 5000 = 50.
-                            OnDownloadProgressChanged((int)(100 * currentByte / contentLength));
+                            long currentByte = 0;
+                            byte[] by = new byte[1024];
+
+
+                            //从网络读取
+                            int osize = sr.Read(by, 0, (int)by.Length);
+                            while (osize > 0)
+                            {
+                                currentByte = osize + currentByte;
+                                sw.Write(by, 0, osize);
+                                osize = sr.Read(by, 0, (int)by.Length);
+                                // Without a length (-1) no percentage can be given.
+                                if (OnDownloadProgressChanged != null && contentLength > 0)
+                                {
+                                    // Multiplied before dividing so integer division keeps the percentage:
+                                    // 2500 of 5000 bytes gives 250000 / 5000 = 50.
+                                    OnDownloadProgressChanged((int)(100 * currentByte / contentLength));
+                                }
+                            }
                         }
+
+                        return true;
+
                     }
-
-                    sw.Close();
-                    sr.Close();
-
-                    return true;
-
-                }
-                else
-                {
-                    LastErrorInfo = "网络资源不存在";
-                    return false;
+                    else
+                    {
+                        LastErrorInfo = "网络资源不存在";
+                        return false;
+                    }
                 }
             }
             catch (Exception EE)

@@ -60,11 +60,12 @@ namespace 小书童.Common
 
 
 
-            g.DrawString(Text,
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                g.DrawString(Text,
 
-                        this.Font,
-                        new SolidBrush(this.ForeColor),
-                        new PointF((this.Width - size.Width) / 2, (this.Height - size.Height) / 2));
+                            this.Font,
+                            brush,
+                            new PointF((this.Width - size.Width) / 2, (this.Height - size.Height) / 2));
 
         }
 
@@ -85,9 +86,11 @@ namespace 小书童.Common
 
 
 
-            var pictureProgressBarBackground = new Bitmap(Properties.Resources.ProgressBarBackground, new System.Drawing.Size(width, this.Height));
-
-            g.DrawImage(pictureProgressBarBackground, new Point(0, 0));
+            // Each read of the resource gives a new bitmap, so it and its resized copy are
+            // disposed after drawing.
+            using (Bitmap background = Properties.Resources.ProgressBarBackground)
+            using (var pictureProgressBarBackground = new Bitmap(background, new System.Drawing.Size(width, this.Height)))
+                g.DrawImage(pictureProgressBarBackground, new Point(0, 0));
 
         }
 

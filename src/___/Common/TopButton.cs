@@ -109,7 +109,9 @@ namespace 小书童.Common
 
         void TopButton_MouseEnter(object sender, EventArgs e)
         {
-            this.BackgroundImage = Resources.FrmMain_panTop_ButtonHover;
+            // Each read of the resource gives a new bitmap, so one is read only when none is shown.
+            if (this.BackgroundImage == null)
+                this.BackgroundImage = Resources.FrmMain_panTop_ButtonHover;
         }
 
         void TopButton_MouseLeave(object sender, EventArgs e)
@@ -117,14 +119,17 @@ namespace 小书童.Common
             // A checked button keeps its highlight after the pointer leaves.
             if (this.Checked == false)
             {
+                Image hoverImage = this.BackgroundImage;
                 this.BackgroundImage = null;
+                if (hoverImage != null) hoverImage.Dispose();
             }
         }
 
         protected override void OnMouseHover(EventArgs e)
         {
             base.OnMouseHover(e);
-            this.BackgroundImage = Resources.FrmMain_panTop_ButtonHover;
+            if (this.BackgroundImage == null)
+                this.BackgroundImage = Resources.FrmMain_panTop_ButtonHover;
         }
     }
 }

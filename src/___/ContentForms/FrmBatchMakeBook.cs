@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using EBookBuilder;
 using System.IO;
+using System.Threading;
 using Com.PriveFen.Winform;
 using Com.PriveFen.Winform.Delegates;
 using 小书童.Common;
@@ -324,9 +325,9 @@ namespace 小书童.ContentForms
 
         private void ShowMessage(string message, params object[] args)
         {
-            // The message is always passed through string.Format, even with no args, so a literal
-            // brace in it must be doubled.
-            message = string.Format(message, args);
+            // The message is passed through string.Format only with args, so a finished text such
+            // as a book name may hold braces.
+            if (args.Length > 0) message = string.Format(message, args);
             if (OnShowMessage != null)
                 OnShowMessage(message);
             // Log line layout: timestamp, tab, message, CRLF.
@@ -464,16 +465,16 @@ namespace 小书童.ContentForms
                 {
                     UpdateMakeBookState(book, "正在生成");
                     // currentCount and finishedCount are locals shared by all callbacks of this
-                    // batch.
-                    string msg = string.Format("正在生成第{0}本，共{1}本。", ++currentCount, totalBookCount);
+                    // batch, which run on several worker threads, so they are counted atomically.
+                    string msg = string.Format("正在生成第{0}本，共{1}本。", Interlocked.Increment(ref currentCount), totalBookCount);
                     if (OnShowProgress != null)
                         OnShowProgress(msg);
                 });
                 bacthMake.OnFinishBookMake += new Action<Book, string, long?>((bk, msg, milliseconds) =>
                 {
-                    finishedCount++;
+                    int finished = Interlocked.Increment(ref finishedCount);
                     UpdateMakeBookState(bk, msg);
-                    UpdateMakingProgress(milliseconds, finishedCount, totalBookCount);
+                    UpdateMakingProgress(milliseconds, finished, totalBookCount);
                 });
                 bacthMake.OnBatchMakeAction += new Action<string>(msg => ShowMessage(msg));
                 bacthMake.OnAllBookFinished += new Action(() =>
@@ -512,10 +513,18 @@ namespace 小书童.ContentForms
                     btnLoadBooks.SetControlEnabled(false);
                     MakeBookConfig config = GetMakeBookConfig();
                     // Loading runs on a pool thread through the delegate's BeginInvoke. The
-                    // callback re-enables the controls when it ends.
+                    // callback reports a failed load and re-enables the controls when it ends.
                     Action<string, MakeBookConfig> dlg = new Action<string, MakeBookConfig>(LoadBooksFromDir);
                     dlg.BeginInvoke(txtBookFileDir.Text, config, result =>
                     {
+                        try
+                        {
+                            dlg.EndInvoke(result);
+                        }
+                        catch (Exception ex)
+                        {
+                            FormCommon.Error(ex.Message);
+                        }
                         btnLoadBooks.SetControlEnabled(true);
                         panMain_BookList.SetControlEnabled(true);
                     }, dlg);
@@ -569,11 +578,20 @@ namespace 小书童.ContentForms
                     });
                     d.BeginInvoke(txtTempDir.Text, result =>
                     {
-                        // Only after the clear finishes is the button re-enabled.
+                        // Only after the clear finishes is the button re-enabled; a failed clear is
+                        // reported instead of the success text.
                         if (result.IsCompleted)
                         {
-                            if (OnShowProgress != null)
-                                OnShowProgress("缓存目录清理完毕！");
+                            try
+                            {
+                                d.EndInvoke(result);
+                                if (OnShowProgress != null)
+                                    OnShowProgress("缓存目录清理完毕！");
+                            }
+                            catch (Exception ex)
+                            {
+                                FormCommon.Error(ex.Message, "清空缓存");
+                            }
                             btnClearTemp.SetControlEnabled(true);
                         }
                     }, d);

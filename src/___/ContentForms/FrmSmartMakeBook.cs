@@ -34,7 +34,7 @@ namespace 小书童.ContentForms
             try
             {
                 httpTool = new HttpTool();
-                url = string.Format("http://api.bookservice.example/webserver.aspx?key={0}", keyword);
+                url = string.Format("http://api.bookservice.example/webserver.aspx?key={0}", Uri.EscapeDataString(keyword));
                 responseText = string.Empty;
                 if (httpTool.RequestWeb(url, out responseText))
                 {
@@ -78,7 +78,9 @@ namespace 小书童.ContentForms
 
             lvBooks.BeginInvoke(new Action<ListView, ImageList, List<ListViewItem>>((lv, imageList, itms) =>
             {
+                ImageList oldImageList = lv.LargeImageList;
                 lv.LargeImageList = imageList;
+                if (oldImageList != null) oldImageList.Dispose();
                 lv.Items.AddRange(itms.ToArray());
             }), lvBooks, imgs, lvi_List);
         }

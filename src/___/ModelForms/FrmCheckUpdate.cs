@@ -25,7 +25,7 @@ namespace 小书童.ModelForms {
                     return null;
             } catch (Exception ex) {
                 Com.PriveFen.Winform.FormCommon.Error(ex.Message, "检查更新时错误");
-                return null;
+                throw;
             }
         }
 
@@ -53,7 +53,15 @@ namespace 小书童.ModelForms {
                     Com.PriveFen.Winform.Delegates.DelegateTool.SetControlText(labInfo, "正在检查更新……");
                     task.BeginInvoke(new AsyncCallback(delegate(IAsyncResult result) {
                         if (result.IsCompleted) {
-                            SoftInfo si = task.EndInvoke(result);
+                            SoftInfo si;
+                            try {
+                                si = task.EndInvoke(result);
+                            } catch {
+                                // 检查失败时不能显示“已是最新版本”
+                                Com.PriveFen.Winform.Delegates.DelegateTool.SetControlText(labInfo, "检查更新失败！");
+                                Com.PriveFen.Winform.Delegates.DelegateTool.SetControlEnabled(btnCheckUpdate, true);
+                                return;
+                            }
                             if (si != null) {
                                 Com.PriveFen.Winform.Delegates.DelegateTool.SetControlText(labInfo, string.Format("发现新版本：{0}", si.AssemblyVersion));
                                 this.btnCheckUpdate.BeginInvoke(new Action<UC.UC_ImageButton, string>((btn, downloadUrl) => {

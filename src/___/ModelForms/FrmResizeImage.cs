@@ -225,6 +225,15 @@ namespace 小书童.ModelForms
                     {
                         DelegateTool.SetControlEnabled(panConfig, true);
                         DelegateTool.SetControlEnabled(btnResizeImage, true);
+                        try
+                        {
+                            ac.EndInvoke(result);
+                        }
+                        catch (Exception ex)
+                        {
+                            FormCommon.Error(ex.Message, "调整尺寸时出错");
+                            return;
+                        }
 
                         if (OnResizeFinish != null)
                         {

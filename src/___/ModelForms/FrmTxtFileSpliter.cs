@@ -23,7 +23,7 @@ namespace 小书童.ModelForms
     {
         #region 私有变量
         /// <summary>
-        /// Each click on btBeginSplite starts a new worker and overwrites this reference.
+        /// A click on btBeginSplite starts a new worker only when the previous one has ended.
         /// </summary>
         private Thread SplitThread = null;
 
@@ -212,6 +212,9 @@ namespace 小书童.ModelForms
                     FormCommon.ShowInfo("请选择源文件的位置！");
                     return;
                 }
+                // 正在分割时不再启动第二个线程
+                if (this.SplitThread != null && this.SplitThread.IsAlive)
+                    return;
 
                 // Cleared on the UI thread before the worker appends.
                 txtProgress.Clear();

@@ -90,8 +90,9 @@ namespace 小书童.UC
             // Needs SmallImageList to be set, which LoadImageList does.
             this.lvImages.SmallImageList.Images.Add(imgKey, img);
             this._imageDict.Add(imgKey, img);
-            ListViewItem newItem = new ListViewItem();
-            newItem.Text = (this.lvImages.Items.Count + 1).ToString();
+            // The same row text and size column as LoadImageList gives.
+            ListViewItem newItem = this.CreateImageItem(imgKey);
+            newItem.Text = string.Format("第{0}画", this.lvImages.Items.Count + 1);
             newItem.ImageKey = imgKey;
             this.lvImages.Items.Add(newItem);
         }
@@ -123,7 +124,9 @@ namespace 小书童.UC
             }
             // The image list is attached only after it is filled, and before the items that refer
             // to it by key.
+            ImageList oldImages = this.lvImages.SmallImageList;
             this.lvImages.SmallImageList = listImages;
+            if (oldImages != null) oldImages.Dispose();
             this.lvImages.Items.AddRange(lstItems.ToArray());
         }
         /// <summary>
@@ -174,22 +177,21 @@ namespace 小书童.UC
                 dlg.Filter = "图像文件(*.jpg;*.png;*.gif;*.bmp;*.ico)|*.jpg;*.png;*.gif;*.bmp;*.ico";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    DateTime now = DateTime.Now;
-                    Random r = new Random(now.Millisecond);
                     foreach (string fname in dlg.FileNames)
                     {
                         try
                         {
                             Image img = EBookBuilder.ImageTool.OpenImageFromFile(fname);
-                            // Keys here are "IMG_" plus a random number and stay until the next
-                            // reload renumbers them. If a key is already in the dictionary, Add
-                            // throws and the catch below skips that file.
-                            var imgKey = string.Format("IMG_{0}", r.Next());
+                            // Keys here are "IMG_" plus a new GUID, unique across clicks, and stay
+                            // until the next reload renumbers them. A file that cannot be read is
+                            // reported and skipped.
+                            var imgKey = string.Format("IMG_{0}", Guid.NewGuid().ToString("N"));
                             this.AppendImageToList(imgKey, img);
                         }
-                        catch { }
+                        catch (Exception ex) { FormCommon.Error(ex.Message, "添加图片"); }
                     }
                 }
+                dlg.Dispose();
             }
             catch (Exception ex) { FormCommon.Error(ex.Message); }
         }

@@ -53,9 +53,9 @@ namespace 小书童.UpdateTool
         public SoftInfo(XmlDocument doc)
         {
             //选择节点
-            XmlNode rootNode = doc.ChildNodes[0];
-            // Expects the root element as the document's first child, before any other node; a
-            // missing element makes the InnerText read below throw NullReferenceException.
+            XmlNode rootNode = doc.DocumentElement;
+            // The root element is taken even after an XML declaration or a comment; a missing
+            // element makes the InnerText read below throw NullReferenceException.
             XmlNode AssemblyNameNode = rootNode.SelectSingleNode("AssemblyName");
             AssemblyName = AssemblyNameNode.InnerText;
             XmlNode VersionNode = rootNode.SelectSingleNode("Version");

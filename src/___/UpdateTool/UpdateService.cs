@@ -56,6 +56,8 @@ namespace 小书童.UpdateTool
             {
                 //写日志
                 Console.WriteLine(ex.Message);
+                // 旧文件已删除，写入失败须告知调用者
+                throw;
             }
 
 

@@ -58,8 +58,9 @@ namespace EBookBuilder.EPUB.HTML
                 string html = EBookBuilder.ChapterTool.HtmlFilter(textLine);
                 if (string.IsNullOrEmpty(textLine.Trim())) continue;
 
-                // Each non-blank line becomes one paragraph.
-                output += string.Format("\r\n<P>{0}</P>", textLine);
+                // Each non-blank line becomes one paragraph of the filtered text, its ampersands
+                // escaped so the page stays well-formed XHTML.
+                output += string.Format("\r\n<P>{0}</P>", html.TrimEnd().Replace("&", "&amp;"));
             }
 
             return output;

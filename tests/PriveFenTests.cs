@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Com.PriveFen.Common;
 using Com.PriveFen.Model.NovleBook;
+using Com.PriveFen.Winform;
 using Com.PriveFen.Winform.Delegates;
 using Xunit;
 
@@ -64,6 +65,27 @@ namespace Tests
             Assert.Equal("1分", DateTimeTool.MillisecondsToDateString(60000, DateStringExactTo.精确到秒));
             Assert.Equal("1小时2分3秒", DateTimeTool.MillisecondsToDateString(3723000, DateStringExactTo.精确到秒));
             Assert.Equal("1天", DateTimeTool.TimeSpanToDateString(TimeSpan.FromDays(1), DateStringExactTo.精确到秒));
+        }
+
+        [Fact]
+        public void MessageBoxOnAWorkerThreadLeavesNoFormsContextBehind()
+        {
+            // A pool thread that kept the box's context would post later network callbacks to a
+            // message loop that no longer runs.
+            SynchronizationContext after = new SynchronizationContext();
+            Thread worker = new Thread(() =>
+            {
+                using (new System.Threading.Timer(_ =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                        box.Invoke(new Action(() => box.DialogResult = DialogResult.OK));
+                }, null, 300, 300))
+                    FormCommon.Error("工作线程上的错误");
+                after = SynchronizationContext.Current;
+            });
+            worker.Start();
+            Assert.True(worker.Join(20000));
+            Assert.Null(after);
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using Xunit;
 using 小书童;
 using 小书童.ContentForms;
 using 小书童.ModelForms;
+using 小书童.UC;
 
 namespace Tests
 {
@@ -201,17 +202,18 @@ namespace Tests
         public void ResizeThatFailsShowsItsErrorAndKeepsTheDialogOpen()
         {
             Book book = TestBooks.ImageBook(TestBooks.NewDir());
-            using (var ui = new UiHelper<FrmMain>(() => new FrmMain()))
+            if (小书童.Common.StaticVariables.AppConfig == null) 小书童.Common.StaticVariables.AppConfig = XstConfig.LoadConfig();
+            bool finished = false;
+            // Built as the chapter list's 调整图片大小 builds it.
+            using (var ui = new UiHelper<FrmResizeImage>(() =>
             {
-                FrmResizeImage dialog = null;
-                ui.Do(main =>
-                {
-                    FrmChapterList page = Open(main, book);
-                    List(page).Items[0].Selected = true;
-                    main.BeginInvoke(new Action(() => UiHelper.Click(page, "调整图片大小RToolStripMenuItem_Click")));
-                });
-                Assert.True(ui.WaitFor(main => (dialog = Application.OpenForms.OfType<FrmResizeImage>().FirstOrDefault()) != null, 30));
-                ui.Do(main =>
+                FrmResizeImage dialog = new FrmResizeImage();
+                dialog.AppendChapter(book.ChapterList[0]);
+                dialog.OnResizeFinished += () => finished = true;
+                return dialog;
+            }))
+            {
+                ui.Do(dialog =>
                 {
                     // A width no bitmap can have, with the height kept in scale.
                     UiHelper.Field<RadioButton>(dialog, "rbtResizeType_Width").Checked = true;
@@ -221,15 +223,11 @@ namespace Tests
                     UiHelper.AnswerNextMessageBox(DialogResult.OK);
                     UiHelper.Click(dialog, "btnResizeImage_Click");
                 });
-                Assert.True(ui.WaitFor(main => UiHelper.LastAnswered != null, 30));
+                Assert.True(ui.WaitFor(dialog => UiHelper.LastAnswered != null && UiHelper.Field<UC_ImageButton>(dialog, "btnResizeImage").Enabled, 30));
                 Assert.Equal("调整尺寸时出错", UiHelper.LastAnswered);
-                ui.Do(main =>
-                {
-                    Assert.True(dialog.Visible);
-                    dialog.Close();
-                });
-                Assert.True(ui.WaitFor(main => !Application.OpenForms.OfType<FrmResizeImage>().Any(), 30));
+                ui.Do(dialog => Assert.True(dialog.Visible));
             }
+            Assert.False(finished);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Com.PriveFen.Winform
@@ -17,7 +18,7 @@ namespace Com.PriveFen.Winform
         /// </summary>
         public static void Alert(string msg, string title = "警告")
         {
-            MessageBox.Show(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            ShowBox(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -25,7 +26,7 @@ namespace Com.PriveFen.Winform
         /// </summary>
         public static void Error(string msg, string title = "错误")
         {
-            MessageBox.Show(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ShowBox(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -33,7 +34,7 @@ namespace Com.PriveFen.Winform
         /// </summary>
         public static void ShowInfo(string msg, string title = "提示")
         {
-            MessageBox.Show(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ShowBox(msg, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -42,7 +43,24 @@ namespace Com.PriveFen.Winform
         /// <returns>用户的选择</returns>
         public static DialogResult Ask(string msg, string title = "询问", MessageBoxButtons buttons = MessageBoxButtons.YesNo)
         {
-            return MessageBox.Show(msg, title, buttons, MessageBoxIcon.Question);
+            return ShowBox(msg, title, buttons, MessageBoxIcon.Question);
+        }
+
+        /// <summary>
+        /// 显示消息框后恢复调用线程原来的同步上下文：Mono的消息框是一个窗体，会在调用线程上留下
+        /// WinForms同步上下文，线程池线程之后的异步回调（如网络请求）就会投递到已停止的消息循环而挂起。
+        /// </summary>
+        private static DialogResult ShowBox(string msg, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            try
+            {
+                return MessageBox.Show(msg, title, buttons, icon);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
         #endregion

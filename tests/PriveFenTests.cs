@@ -75,12 +75,8 @@ namespace Tests
             SynchronizationContext after = new SynchronizationContext();
             Thread worker = new Thread(() =>
             {
-                using (new System.Threading.Timer(_ =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
-                        box.Invoke(new Action(() => box.DialogResult = DialogResult.OK));
-                }, null, 300, 300))
-                    FormCommon.Error("工作线程上的错误");
+                UiHelper.AnswerNextMessageBox(DialogResult.OK);
+                FormCommon.Error("工作线程上的错误");
                 after = SynchronizationContext.Current;
             });
             worker.Start();

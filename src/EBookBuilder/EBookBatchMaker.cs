@@ -54,7 +54,7 @@ namespace EBookBuilder
         {
            
             ShowMessage("线程“{0}”已启动",System.Threading.Thread.CurrentThread.Name);
-            int runningThreadCount = 1;
+            int runningThreadCount;
             // Each pass takes the head of the list under the lock, so two workers never receive
             // the same project.
             while (true)

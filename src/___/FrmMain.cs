@@ -25,14 +25,14 @@ namespace 小书童
             InitializeComponent();
             InitUI();
         }
-        private Book cu = null;
+        private Book book = null;
         /// <summary>
         /// 正在编辑的电子书
         /// </summary>
         public Book Book
         {
-            get { return cu; }
-            set { cu = value; }
+            get { return book; }
+            set { book = value; }
         }
 
         private bool _isFormClosing = false;
@@ -219,14 +219,14 @@ namespace 小书童
             {
                 if (control is ContentFormsParent)
                 {
-                    var fff = control as ContentFormsParent;
-                    if (fff is T)
+                    var contentForm = control as ContentFormsParent;
+                    if (contentForm is T)
                     {
-                        form = fff as T;
+                        form = contentForm as T;
                         form.ShowInParentPanel(true);
                     }
                     else
-                        fff.ShowInParentPanel(false);
+                        contentForm.ShowInParentPanel(false);
                 }
             }
 
@@ -333,10 +333,10 @@ namespace 小书童
                 }
             }
 
-            var ff = ShowContentForm<FrmDefault>();
-            if (ff.IsNewForm)
+            var defaultForm = ShowContentForm<FrmDefault>();
+            if (defaultForm.IsNewForm)
             {
-                ff.OnButtonAction += frmMain_OnButtonAction;
+                defaultForm.OnButtonAction += frmMain_OnButtonAction;
             }
             // The book is dropped and the flag is forced back to saved, so the title and buttons
             // return to the no-project state.

@@ -14,16 +14,16 @@ namespace 小书童
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            var wdefine = new UnknownExceptionCather();
-            wdefine.WriteErrorLog = true;
-            wdefine.ActionType = UnknownExceptionCather.ExceptionHappenActionType.AskIfExit;
+            var exceptionCatcher = new UnknownExceptionCather();
+            exceptionCatcher.WriteErrorLog = true;
+            exceptionCatcher.ActionType = UnknownExceptionCather.ExceptionHappenActionType.AskIfExit;
             // Must run before any form is created, or it throws; CatchException sends UI-thread
             // errors to ThreadException instead of ending the process.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             
             //捕获未处理的异常事件处理方法
-            Application.ThreadException += wdefine.AppThreadException; //处理主视窗线程异常
-            AppDomain.CurrentDomain.UnhandledException += wdefine.AppUnhandledException;  //处理主线程之外的线程异常
+            Application.ThreadException += exceptionCatcher.AppThreadException; //处理主视窗线程异常
+            AppDomain.CurrentDomain.UnhandledException += exceptionCatcher.AppUnhandledException;  //处理主线程之外的线程异常
 
             if (IsAuthorized())
                 Application.Run(new FrmMain(new string[0]));

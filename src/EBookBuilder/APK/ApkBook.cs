@@ -339,18 +339,18 @@ namespace EBookBuilder.APK
             {
                 string layoutFileContent = File.ReadAllText(layoutFilePath);
 
-                bool flag = false;
+                bool replaced = false;
 
                 if (ReplaceKeyword(ref layoutFileContent, "XSTBOOKNAME", this.Book.BookName))
-                    flag = true;
+                    replaced = true;
 
                 if (ReplaceKeyword(ref layoutFileContent, "XSTAUTHOR", this.Book.Author))
-                    flag = true;
+                    replaced = true;
 
                 if (ReplaceKeyword(ref layoutFileContent, "com.cartoon.read", string.Format("com.cartoon.read_{0}", Book.BookIdInWebSite > 0 ? Book.BookIdInWebSite.ToString() : Book.BookGUID)))
-                    flag = true;
+                    replaced = true;
 
-                if (flag)
+                if (replaced)
                 {
                     if (File.Exists(layoutFilePath))
                         File.Delete(layoutFilePath);

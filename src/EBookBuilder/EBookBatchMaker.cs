@@ -319,7 +319,7 @@ namespace EBookBuilder
             if (totalPercent <= 0) return;
 
             //根据所有要操作的进度，计算当前已经做完的整体进度
-            int barValue = (int)(((float)percent / (float)totalPercent) * (float)100);
+            int barValue = (int)((float)percent / totalPercent * 100);
 
             if (this.OnBookProgressChanged != null)
             {

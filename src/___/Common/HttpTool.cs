@@ -70,12 +70,12 @@ namespace 小书童.Common
 
 
                             //从网络读取
-                            int osize = sr.Read(by, 0, (int)by.Length);
+                            int osize = sr.Read(by, 0, by.Length);
                             while (osize > 0)
                             {
                                 currentByte = osize + currentByte;
                                 sw.Write(by, 0, osize);
-                                osize = sr.Read(by, 0, (int)by.Length);
+                                osize = sr.Read(by, 0, by.Length);
                                 // Without a length (-1) no percentage can be given.
                                 if (OnDownloadProgressChanged != null && contentLength > 0)
                                 {

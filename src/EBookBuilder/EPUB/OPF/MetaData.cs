@@ -237,8 +237,7 @@ namespace EBookBuilder.EPUB.OPF
 		{
 			// Identifier and Subject are never set here, so they stay null and render as empty
 			// elements unless a caller assigns them.
-			bool flag = book != null;
-			if (flag)
+			if (book != null)
 			{
 				this.Title = book.BookName;
 				this.Language = "zh-CN";

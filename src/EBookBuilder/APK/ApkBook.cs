@@ -36,6 +36,18 @@ namespace EBookBuilder.APK
         {
             get { return Path.Combine(Book.TempDir, "APK_Zips"); }
         }
+        /// <summary>
+        /// This build's unsigned and signed packages in the shared zips folder, named by the book's
+        /// GUID; Step4 and Step5 write them and Step6 removes what is left.
+        /// </summary>
+        private string UnsignedApkPath
+        {
+            get { return Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + ".apk"); }
+        }
+        private string SignedTempApkPath
+        {
+            get { return Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + "_signed.apk"); }
+        }
         #endregion
 
         #region Constructors
@@ -404,7 +416,7 @@ namespace EBookBuilder.APK
         /// </summary>
         private string Step4_MakeUnsignedApkPackage()
         {
-            string unsignedApkPath = Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + ".apk");
+            string unsignedApkPath = UnsignedApkPath;
 
             if (File.Exists(unsignedApkPath))
                 File.Delete(unsignedApkPath);
@@ -461,7 +473,7 @@ namespace EBookBuilder.APK
                 string tempDir_drive = TempDir_APK_SignTool.Substring(0, 2);
                 string jumpTo_TempDir_APK_SignTool = "cd " + TempDir_APK_SignTool;
 
-                string signedTempApkPath = Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + "_signed.apk");
+                string signedTempApkPath = SignedTempApkPath;
                 if (File.Exists(signedTempApkPath))
                     File.Delete(signedTempApkPath);
 
@@ -492,8 +504,8 @@ namespace EBookBuilder.APK
             try
             {
                 Directory.Delete(TempDir_APK_Model, true);
-                File.Delete(Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + ".apk"));
-                File.Delete(Path.Combine(TempDir_APK_Zips, this.Book.BookGUID + "_signed.apk"));
+                File.Delete(UnsignedApkPath);
+                File.Delete(SignedTempApkPath);
             }
             catch (Exception ex)
             {
